@@ -250,6 +250,18 @@ namespace PT
 
             if (tabMode.SelectedIndex == 1)
             {
+                UpdateGraph();
+            }
+        }
+
+        /// <summary>
+        /// 保持データからグラフを描き直す（アニメーションGIF出力中はコマを追加）
+        /// </summary>
+        private void UpdateGraph()
+        {
+            ComboBox cmbSeries;
+            Label lbl;
+
                 try
                 {
                     bool isError = false;
@@ -414,7 +426,6 @@ namespace PT
                     // Redraw errors are swallowed and shown only when a debugger is attached.
                     if (System.Diagnostics.Debugger.IsAttached) MessageBox.Show(ex.Message);
                 }
-            }
         }
 
 
@@ -780,7 +791,7 @@ namespace PT
                     strRet = ((float)ushData / 1000).ToString();
                     break;
                 case (int)ChannelInfo.EEnum.WATER:
-                    double dbl = ((short)ushData) / 10f;
+                    double dbl = ((short)ushData) / 10d;
                     if (dbl < 0)
                     {
                         dbl = 0;

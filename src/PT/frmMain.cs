@@ -628,7 +628,7 @@ namespace PT
                 {
                     // The tab index is compared with MODE.REALTIME, so the tab order must match
                     // the MODE values.
-                    if (this.tabMode.SelectedIndex == (int)MODE.REALTIME)
+                    if (this.tabMode.SelectedIndex == (int)Utility.ORIGINAL_DEFINES.MODE_TYPE.GRAPH)
                     {
                         //サンプリングを開始 #18521 すでにrs485が切断しているのにグラフに波形表示しない
                         if (this.m_BoardCom != null &&
@@ -652,7 +652,7 @@ namespace PT
                 {
                     // With no channel selected, real-time mode stops sampling before clearing the
                     // graph, while log mode only clears it.
-                    if (this.tabMode.SelectedIndex == (int)MODE.REALTIME)
+                    if (this.tabMode.SelectedIndex == (int)Utility.ORIGINAL_DEFINES.MODE_TYPE.GRAPH)
                     {
                         //サンプリングをストップ
                         SamplingStop();

@@ -351,7 +351,6 @@ namespace PT
             }
         }
 
-        private int WriteCnt = 0;
 
         /// <summary>
         /// Runs once per WriteData request. Success counts WriteCnt down, and the completion

@@ -275,7 +275,6 @@ namespace PT
         private TextBox txtMaxA60_3;
         private Label label17;
 
-        private IContainer components = null;
 
         // スレッドの通信クラスを納めます。
         private clsBoardCommunication m_BoardCom = null;

@@ -9,9 +9,9 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 using RS485_Sample.ThreadClass;
 using Utility;
-using TORVOTEC.Setting;
+using PT.Setting;
 
-namespace TORVOTEC
+namespace PT
 {
     public partial class frmMain : Form
     {
@@ -118,16 +118,16 @@ namespace TORVOTEC
                 {
                     // The first entry with a matching MFG number is updated, and if none matches a
                     // new one is added. The whole list is then rewritten to the file.
-                    TORVOTEC.Setting.clsMFGNameFile[] list = this.MFGNameFile.Where(n => n.MFGNo == this.txtMFGNo.Text).ToArray();
+                    PT.Setting.clsMFGNameFile[] list = this.MFGNameFile.Where(n => n.MFGNo == this.txtMFGNo.Text).ToArray();
                     if (list.Length == 0)
                     {
-                        this.MFGNameFile.Add(new TORVOTEC.Setting.clsMFGNameFile(this.txtMFGNo.Text, this.txtMFGName.Text));
+                        this.MFGNameFile.Add(new PT.Setting.clsMFGNameFile(this.txtMFGNo.Text, this.txtMFGName.Text));
                     }
                     else
                     {
                         list[0].MFGName = this.txtMFGName.Text;
                     }
-                    TORVOTEC.Setting.clsMFGNameFile.Save(TORVOTEC.Setting.clsSettingFile.MFGNameFile, this.MFGNameFile.ToArray());
+                    PT.Setting.clsMFGNameFile.Save(PT.Setting.clsSettingFile.MFGNameFile, this.MFGNameFile.ToArray());
                     MessageBox.Show("MFG名称の保存が完了しました。");
 
                 }
@@ -301,10 +301,10 @@ namespace TORVOTEC
                     dlg.Description = "測定結果を出力するフォルダを指定してください。";
                     // GetFullPath turns a relative stored path into an absolute one. Any exception
                     // here is swallowed, and the setting is then left unchanged.
-                    dlg.SelectedPath = System.IO.Path.GetFullPath(TORVOTEC.Setting.clsSettingFile.SamplingOutputDir);
+                    dlg.SelectedPath = System.IO.Path.GetFullPath(PT.Setting.clsSettingFile.SamplingOutputDir);
                     if (dlg.ShowDialog(this) == DialogResult.OK)
                     {
-                        TORVOTEC.Setting.clsSettingFile.SamplingOutputDir = dlg.SelectedPath;
+                        PT.Setting.clsSettingFile.SamplingOutputDir = dlg.SelectedPath;
                     }
                 }
             }
@@ -399,7 +399,7 @@ namespace TORVOTEC
             // The name has the form <start time yyyyMMddHHmmss>_<MFG number>_<sampling number as 4
             // digits>.csv, so sampling number 7 gives "0007". The MFG number text is used
             // untrimmed.
-            return System.IO.Path.Combine(TORVOTEC.Setting.clsSettingFile.SamplingOutputDir
+            return System.IO.Path.Combine(PT.Setting.clsSettingFile.SamplingOutputDir
                 , SamplingStartTime.ToString("yyyyMMddHHmmss") + "_"
                 + this.txtMFGNo.Text + "_"
                 + m_SamplingNo.ToString("D4") + ".csv");
@@ -433,9 +433,9 @@ namespace TORVOTEC
                 using (SaveFileDialog saveCsvFileDialog = new SaveFileDialog())
                 {
                     saveCsvFileDialog.FileName = "新しいファイル.csv";
-                    if (TORVOTEC.Setting.clsSettingFile.LogCsvSaveDir != "")
+                    if (PT.Setting.clsSettingFile.LogCsvSaveDir != "")
                     {
-                        saveCsvFileDialog.InitialDirectory = TORVOTEC.Setting.clsSettingFile.LogCsvSaveDir;
+                        saveCsvFileDialog.InitialDirectory = PT.Setting.clsSettingFile.LogCsvSaveDir;
                     }
                     saveCsvFileDialog.Filter = "CSVファイル(*.csv)|*.csv";
                     saveCsvFileDialog.Title = "保存先のファイルを選択してください";
@@ -449,7 +449,7 @@ namespace TORVOTEC
                     if (saveCsvFileDialog.ShowDialog() == DialogResult.OK)
                     {
                         // The chosen folder becomes the starting folder for the next export.
-                        TORVOTEC.Setting.clsSettingFile.LogCsvSaveDir = System.IO.Directory.GetParent(saveCsvFileDialog.FileName).FullName;
+                        PT.Setting.clsSettingFile.LogCsvSaveDir = System.IO.Directory.GetParent(saveCsvFileDialog.FileName).FullName;
                         clsCSVAccess.DeleteFile(saveCsvFileDialog.FileName);
                         // The header starts with a comma, so the row-index column has an empty
                         // heading.
