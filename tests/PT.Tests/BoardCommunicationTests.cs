@@ -37,37 +37,6 @@ namespace PT.Tests
             return com;
         }
 
-        static List<string> Read(clsBoardCommunication com, string name, int group = 1)
-        {
-            List<string> result = null;
-            string err = null;
-            var done = new ManualResetEvent(false);
-            com.ReadData(group, name, (t, n, ok, msg, data) => { result = data; err = msg; done.Set(); });
-            Assert.True(done.WaitOne(5000));
-            Assert.Equal("", err);
-            return result;
-        }
-
-        static string Write(clsBoardCommunication com, int group, string name, string value)
-        {
-            string err = null;
-            var done = new ManualResetEvent(false);
-            com.WriteData(group, name, value, (n, ok, msg) => { err = msg; done.Set(); });
-            Assert.True(done.WaitOne(5000));
-            return err;
-        }
-
-        static List<byte> Call(Action<OnDataRecved> request, out string err)
-        {
-            List<byte> data = null;
-            string msg = null;
-            var done = new ManualResetEvent(false);
-            request((d, c, m) => { data = d; msg = m; done.Set(); });
-            Assert.True(done.WaitOne(5000));
-            err = msg;
-            return data;
-        }
-
         [Fact]
         public void Connect_RaisesEventsInOrderAndReadsBoardData()
         {
@@ -106,35 +75,35 @@ namespace PT.Tests
         [Fact]
         public void ReadAndWrite_UseTheMapScaleAndGroups()
         {
-            List<string> block = Read(m_Com, "保持レジスタ全取得");
+            List<string> block = BoardFixture.Read(m_Com, "保持レジスタ全取得");
             Assert.Equal(55, block.Count);
             Assert.Equal("600.0", block[0]);
 
-            Assert.Equal("", Write(m_Com, 4, "電力上限値A_Set50", "321.5"));
-            Assert.Equal("321.5", Read(m_Com, "保持レジスタ全取得")[13]);
+            Assert.Equal("", BoardFixture.Write(m_Com, 4, "電力上限値A_Set50", "321.5"));
+            Assert.Equal("321.5", BoardFixture.Read(m_Com, "保持レジスタ全取得")[13]);
 
-            Assert.Equal("", Write(m_Com, 1, "過衝撃設定", "1.25"));
-            Assert.Equal(new[] { "1.25" }, Read(m_Com, "過衝撃設定"));
-            Assert.Equal("", Write(m_Com, 1, "過衝撃設定", "off"));
-            Assert.Equal(new[] { "0.00" }, Read(m_Com, "過衝撃設定"));
+            Assert.Equal("", BoardFixture.Write(m_Com, 1, "過衝撃設定", "1.25"));
+            Assert.Equal(new[] { "1.25" }, BoardFixture.Read(m_Com, "過衝撃設定"));
+            Assert.Equal("", BoardFixture.Write(m_Com, 1, "過衝撃設定", "off"));
+            Assert.Equal(new[] { "0.00" }, BoardFixture.Read(m_Com, "過衝撃設定"));
         }
 
         [Fact]
         public void LogIn_WrongPasswordFailsAndRightOneChangesMode()
         {
             string err;
-            Call(cb => m_Com.LogIn("9999", cb), out err);
+            BoardFixture.Call(cb => m_Com.LogIn("9999", cb), out err);
             Assert.Equal("ログインエラー", err);
             Assert.Equal(LOGIN_MODE.LOGOFF, m_Com.LoginMode);
 
             m_Events.Clear();
-            Call(cb => m_Com.LogIn("1234", cb), out err);
+            BoardFixture.Call(cb => m_Com.LogIn("1234", cb), out err);
             Assert.Equal("", err);
             Assert.True(BoardFixture.WaitFor(() => m_Com.LoginMode == LOGIN_MODE.LOGIN_NORMAL));
             Assert.Equal("1234", m_Com.PasswordCheck());
             Assert.Contains(clsBoardCommunication.EVENT_TYPE.LOGIN_STATUS_CHANGE, m_Events);
 
-            Call(cb => m_Com.LogOff(cb), out err);
+            BoardFixture.Call(cb => m_Com.LogOff(cb), out err);
             Assert.True(BoardFixture.WaitFor(() => m_Com.LoginMode == LOGIN_MODE.LOGOFF));
         }
 
@@ -142,11 +111,11 @@ namespace PT.Tests
         public void Coils_ChangeDriveStatus()
         {
             string err;
-            Call(cb => m_Com.MotorStop(cb), out err);
-            Assert.Equal(1, Call(cb => m_Com.GetMotorStatus(cb), out err)[0]);
-            Call(cb => m_Com.MotorStart(cb), out err);
+            BoardFixture.Call(cb => m_Com.MotorStop(cb), out err);
+            Assert.Equal(1, BoardFixture.Call(cb => m_Com.GetMotorStatus(cb), out err)[0]);
+            BoardFixture.Call(cb => m_Com.MotorStart(cb), out err);
             Assert.Equal("", err);
-            Assert.Equal(0, Call(cb => m_Com.GetMotorStatus(cb), out err)[0]);
+            Assert.Equal(0, BoardFixture.Call(cb => m_Com.GetMotorStatus(cb), out err)[0]);
         }
 
         [Fact]
@@ -155,8 +124,8 @@ namespace PT.Tests
             string err;
             try
             {
-                Assert.Equal("", Write(m_Com, 2, "電力上限値A_Set50", "100"));
-                Assert.True(BoardFixture.WaitFor(() => Read(m_Com, "入力レジスタ全取得2")[1] != "0"));
+                Assert.Equal("", BoardFixture.Write(m_Com, 2, "電力上限値A_Set50", "100"));
+                Assert.True(BoardFixture.WaitFor(() => BoardFixture.Read(m_Com, "入力レジスタ全取得2")[1] != "0"));
 
                 var logs = new List<List<List<ushort>>>();
                 var done = new CountdownEvent(2);
@@ -169,9 +138,9 @@ namespace PT.Tests
             }
             finally
             {
-                Write(m_Com, 2, "電力上限値A_Set50", "600");
-                Call(cb => m_Com.ErrClear2(cb), out err);
-                Call(cb => m_Com.MotorStart(cb), out err);
+                BoardFixture.Write(m_Com, 2, "電力上限値A_Set50", "600");
+                BoardFixture.Call(cb => m_Com.ErrClear2(cb), out err);
+                BoardFixture.Call(cb => m_Com.MotorStart(cb), out err);
             }
         }
 

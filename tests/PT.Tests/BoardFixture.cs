@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using RS485_Sample.ThreadClass;
+using Xunit;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -49,6 +52,37 @@ namespace PT.Tests
         {
             Run("stop", "");
             Utility.clsDirectory.Delete(m_RunDir);
+        }
+
+        public static List<string> Read(clsBoardCommunication com, string name, int group = 1)
+        {
+            List<string> result = null;
+            string err = null;
+            var done = new ManualResetEvent(false);
+            com.ReadData(group, name, (t, n, ok, msg, data) => { result = data; err = msg; done.Set(); });
+            Assert.True(done.WaitOne(5000));
+            Assert.Equal("", err);
+            return result;
+        }
+
+        public static string Write(clsBoardCommunication com, int group, string name, string value)
+        {
+            string err = null;
+            var done = new ManualResetEvent(false);
+            com.WriteData(group, name, value, (n, ok, msg) => { err = msg; done.Set(); });
+            Assert.True(done.WaitOne(5000));
+            return err;
+        }
+
+        public static List<byte> Call(Action<OnDataRecved> request, out string err)
+        {
+            List<byte> data = null;
+            string msg = null;
+            var done = new ManualResetEvent(false);
+            request((d, c, m) => { data = d; msg = m; done.Set(); });
+            Assert.True(done.WaitOne(5000));
+            err = msg;
+            return data;
         }
 
         /// <summary>Waits until the condition holds (false after the timeout).</summary>
