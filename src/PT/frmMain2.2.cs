@@ -628,6 +628,18 @@ namespace PT
             // rescaled above.
             if (this.tabMode.SelectedIndex == 1)
             {
+                UpdateGraph();
+            }
+        }
+
+        /// <summary>
+        /// 保持データからグラフを描き直す（アニメーションGIF出力中はコマを追加）
+        /// </summary>
+        private void UpdateGraph()
+        {
+            ComboBox cmb;
+            Label lbl;
+
                 try{
                     bool bFlag = false;
                     // Nothing is rebuilt unless at least one enabled channel holds data.
@@ -757,7 +769,6 @@ namespace PT
                 {
                     if (System.Diagnostics.Debugger.IsAttached) MessageBox.Show(ex.Message);
                 }
-            }
         }
         private void btnGraphSave_Click(object sender, EventArgs e)
         {

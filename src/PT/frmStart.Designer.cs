@@ -20,6 +20,7 @@ namespace PT
             this.label2 = new System.Windows.Forms.Label();
             this.cmbSlaveNo = new System.Windows.Forms.ComboBox();
             this.btnMain = new System.Windows.Forms.Button();
+            this.btnMain2 = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // label1
@@ -61,16 +62,27 @@ namespace PT
             this.btnMain.UseVisualStyleBackColor = true;
             this.btnMain.Click += new System.EventHandler(this.btnMain_Click);
             // 
+            // btnMain2
+            // 
+            this.btnMain2.Location = new System.Drawing.Point(20, 130);
+            this.btnMain2.Name = "btnMain2";
+            this.btnMain2.Size = new System.Drawing.Size(310, 32);
+            this.btnMain2.TabIndex = 3;
+            this.btnMain2.Text = "IoT仕様";
+            this.btnMain2.UseVisualStyleBackColor = true;
+            this.btnMain2.Click += new System.EventHandler(this.btnMain2_Click);
+            // 
             // frmStart
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(350, 140);
+            this.ClientSize = new System.Drawing.Size(350, 180);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.cmbComPort);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.cmbSlaveNo);
             this.Controls.Add(this.btnMain);
+            this.Controls.Add(this.btnMain2);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Name = "frmStart";
@@ -86,5 +98,6 @@ namespace PT
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.ComboBox cmbSlaveNo;
         private System.Windows.Forms.Button btnMain;
+        private System.Windows.Forms.Button btnMain2;
     }
 }

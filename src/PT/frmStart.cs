@@ -63,6 +63,11 @@ namespace PT
             OpenScreen(new frmMain());
         }
 
+        private void btnMain2_Click(object sender, EventArgs e)
+        {
+            OpenScreen(new frmMain2());
+        }
+
         /// <summary>
         /// 起動画面を閉じたら終了
         /// </summary>

@@ -7,7 +7,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using ICSharpCode.SharpZipLib.Zip;
 using RS485_Sample.ThreadClass;
 
-namespace TORVOTEC
+namespace PT
 {
     public class frmParameter2 : Form
     {
