@@ -11,95 +11,16 @@ using Xunit;
 
 namespace PT.Tests
 {
-    /// <summary>The self-shutoff screen (frmMain) against the board stand-in, as the start screen opens it.</summary>
-    public class MainScreenTests : IClassFixture<BoardFixture>, IDisposable
+    /// <summary>The self-shutoff screen (frmMain) against the board stand-in.</summary>
+    public class MainScreenTests : ScreenTests<frmMain>
     {
-        readonly BoardFixture m_Board;
-        readonly frmMain m_Form;
-
-        public MainScreenTests(BoardFixture board)
+        public MainScreenTests(BoardFixture board) : base(board)
         {
-            m_Board = board;
-            frmStart.ComPort = board.ComPort;
-            frmStart.SlaveNo = 1;
-            frmStart.txtSlaveNo = "0x01";
-            m_Form = Ui.Run(() =>
-            {
-                var frm = new frmMain();
-                frm.Show();
-                return frm;
-            });
-            Assert.True(BoardFixture.WaitFor(() => Ui.Text(m_Form, "lblConStatus") == "接続OK" && Ui.Text(m_Form, "lblSettingValue1") != ""));
         }
 
-        public void Dispose()
-        {
-            string err;
-            if (Com != null) BoardFixture.Call(cb => Com.LogOff(cb), out err);
-            Ui.Run(() =>
-            {
-                m_Form.Close();
-                foreach (frmStart start in Application.OpenForms.OfType<frmStart>().ToList()) start.Hide();
-            });
-        }
-
-        clsBoardCommunication Com
-        {
-            get { return Ui.Field<clsBoardCommunication>(m_Form, "m_BoardCom"); }
-        }
-
-        T Control<T>(string name) where T : Control
-        {
-            return Ui.Field<T>(m_Form, name);
-        }
-
-        /// <summary>Runs a handler of the screen (also those of hidden buttons).</summary>
-        void Handler(string name)
-        {
-            Ui.Run(() => Ui.Call(m_Form, name, null, EventArgs.Empty));
-        }
-
-        Color BackColor(string label)
-        {
-            return Ui.Run(() => Control<Label>(label).BackColor);
-        }
-
-        static string TempDir()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "pt_screen_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
-
-        /// <summary>Sets a low 上限A so that the board trips, and waits for its status bit.</summary>
         void Trip()
         {
-            BoardFixture.Write(Com, 2, "電力上限値A_Set50", "100.0");
-            Assert.True(BoardFixture.WaitFor(() => BoardFixture.Read(Com, "入力レジスタ全取得2")[1] == "1"));
-            BoardFixture.Write(Com, 2, "電力上限値A_Set50", "600.0");
-        }
-
-        void Restart()
-        {
-            string err;
-            BoardFixture.Call(cb => Com.ErrClear2(cb), out err);
-            BoardFixture.Call(cb => Com.MotorStart(cb), out err);
-        }
-
-        bool LoginMode(string text)
-        {
-            return Ui.Run(() => Control<Label>("lblLoginMode").Visible && Control<Label>("lblLoginMode").Text == text);
-        }
-
-        void LogIn(string password)
-        {
-            Ui.Post(() => Control<Button>("btnLogin").PerformClick());
-            frmLogIn login = Ui.WaitForForm<frmLogIn>();
-            Ui.Run(() =>
-            {
-                Ui.Field<TextBox>(login, "txtPassword").Text = password;
-                Ui.Field<Button>(login, "btnOK").PerformClick();
-            });
+            Trip("電力上限値A_Set50", "100.0", "600.0");
         }
 
         [Fact]
@@ -356,12 +277,20 @@ namespace PT.Tests
 
             Ui.Post(() => Control<Button>("btnPwdChange").PerformClick());
             frmPwdChange change = Ui.WaitForForm<frmPwdChange>();
-            Ui.Run(() =>
+            Action<string, string> enter = (pwd, confirm) => Ui.Post(() =>
             {
-                Ui.Field<TextBox>(change, "txtPassword").Text = "5678";
-                Ui.Field<TextBox>(change, "txtConfirm").Text = "5678";
+                Ui.Field<TextBox>(change, "txtPassword").Text = pwd;
+                Ui.Field<TextBox>(change, "txtConfirm").Text = confirm;
                 Ui.Field<Button>(change, "btnOK").PerformClick();
             });
+            enter("", "");
+            Assert.Equal("パスワードを入力してください。", Ui.Answer());
+            enter("5678", "5679");
+            Assert.Equal("パスワードが一致しません。", Ui.Answer());
+            enter("５６７８", "５６７８");
+            Assert.Equal("パスワードは半角英数字で入力してください。", Ui.Answer());
+            Assert.True(Ui.Run(() => change.Visible));
+            enter("5678", "5678");
             Assert.Equal("パスワードの変更が完了しました", Ui.Answer());
 
             Ui.Click(m_Form, "btnLogin");

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using RS485_Sample.ThreadClass;
@@ -6,17 +7,17 @@ using Xunit;
 
 namespace PT.Tests
 {
-    /// <summary>The input checks of the parameter screen (frmParameter), on a screen for a new setup.</summary>
-    public class ParameterValidationTests : IDisposable
+    /// <summary>A parameter screen for a new setup (slave 0: nothing is read from a board).</summary>
+    public abstract class ParameterScreenTests<TForm> : IDisposable where TForm : Form, new()
     {
-        readonly frmParameter m_Form;
+        protected readonly TForm m_Form;
 
-        public ParameterValidationTests()
+        protected ParameterScreenTests()
         {
             m_Form = Ui.Run(() =>
             {
-                var frm = new frmParameter();
-                frm.SetBoardCom(new clsBoardCommunication("", 0));
+                var frm = new TForm();
+                Ui.Call(frm, "SetBoardCom", new clsBoardCommunication("", 0));
                 frm.Show();
                 return frm;
             });
@@ -27,13 +28,13 @@ namespace PT.Tests
             Ui.Run(() => m_Form.Close());
         }
 
-        void Set(string control, string text)
+        protected void Set(string control, string text)
         {
             Ui.Run(() => Ui.Field<Control>(m_Form, control).Text = text);
         }
 
         /// <summary>Runs a check and returns its result and the message it showed (null for none).</summary>
-        string Check(string method, out bool result, params object[] args)
+        protected string Check(string method, out bool result, params object[] args)
         {
             bool ok = false;
             var done = new ManualResetEvent(false);
@@ -48,7 +49,11 @@ namespace PT.Tests
             result = ok;
             return message;
         }
+    }
 
+    /// <summary>The input checks of the self-shutoff parameter screen (frmParameter).</summary>
+    public class ParameterValidationTests : ParameterScreenTests<frmParameter>
+    {
         [Fact]
         public void ChannelValues_CheckRangeAndRefuseOff()
         {
@@ -92,6 +97,51 @@ namespace PT.Tests
             Assert.Equal("上限値Bに不正な値が入力されています。", Check("IsInputCheckOkSub", out ok, 2));
             Assert.False(ok);
             Assert.Equal("txtMaxB50_3", Ui.Run(() => m_Form.ActiveControl == null ? "" : m_Form.ActiveControl.Name));
+        }
+    }
+
+    /// <summary>The input checks and the read conversion of the IoT parameter screen (frmParameter2).</summary>
+    public class Parameter2Tests : ParameterScreenTests<frmParameter2>
+    {
+        [Fact]
+        public void Validation_TorqueRangeOffInCombosAndAutoReturn()
+        {
+            bool ok;
+            Set("cmbMaxA1T", "250");
+            Assert.Equal("上限値Aは0～200の範囲で入力してください", Check("IsInputCheckOkSub", out ok, 0));
+            Assert.False(ok);
+            Set("cmbMaxA1T", "OFF");
+            Set("txtStartTime1", "30");
+            Assert.Null(Check("IsInputCheckOkSub", out ok, 0));
+            Assert.True(ok);
+
+            Set("cmbAutoRTime", "OFF");
+            Assert.Null(Check("IsInputCheckOkCommon", out ok));
+            Set("cmbAutoRTime", "301");
+            Assert.Equal("自動復帰時間は0～300の範囲で入力してください", Check("IsInputCheckOkCommon", out ok));
+            Set("cmbAutoRTime", "300");
+            Set("txtLogInterval", "OFF");
+            Assert.Equal("ログ取得間隔に不正な値が入力されています。", Check("IsInputCheckOkCommon", out ok));
+        }
+
+        [Fact]
+        public void Read_ConvertsTorqueLimitsVibrationAndAutoReturn()
+        {
+            var data = Enumerable.Repeat("1.0", 40).ToList();
+            data[0] = "15.0";
+            data[1] = "0.0";
+            data[9] = "8.0";
+            data[36] = "80.0";
+            data[37] = "12.5";
+            data[39] = "3.0";
+            Ui.Run(() => Ui.Call(m_Form, "OnDataReadEvent", 1, "IV保持レジスタ全取得", true, "", data));
+            Assert.True(BoardFixture.WaitFor(() => Ui.Text(m_Form, "cmbMaxA1T") == "150"));
+            Assert.Equal("OFF", Ui.Text(m_Form, "cmbMaxB1T"));
+            Assert.Equal("80", Ui.Text(m_Form, "cmbMaxA2T"));
+            Assert.Equal("1.0", Ui.Text(m_Form, "txtStartTime1"));
+            Assert.Equal("80.0", Ui.Text(m_Form, "cmbOverHeat"));
+            Assert.Equal("1.25", Ui.Text(m_Form, "cmbOverImpact"));
+            Assert.Equal("30", Ui.Text(m_Form, "cmbAutoRTime"));
         }
     }
 }
