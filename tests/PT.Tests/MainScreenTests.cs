@@ -61,9 +61,13 @@ namespace PT.Tests
             Assert.Equal("", Ui.Text(m_Form, "txtProductCd"));
             Assert.Null(Com);
 
-            // another slave number from the list: no answer, 接続NG
-            Ui.Run(() => Control<ComboBox>("cmbSlaveNo").Text = "0x05");
             Ui.Click(m_Form, "btnConnect");
+            Assert.True(BoardFixture.WaitFor(() => Ui.Text(m_Form, "txtProductCd") == "100M" && Ui.Text(m_Form, "btnConnect") == "切断"));
+
+            // another slave number picked from the list: no answer, 接続NG
+            Handler("DropDown_DisConnect");
+            Ui.Run(() => Control<ComboBox>("cmbSlaveNo").Text = "0x05");
+            Handler("CmbSlaveNo_Changed");
             Assert.True(BoardFixture.WaitFor(() => Ui.Text(m_Form, "lblConStatus") == "接続NG", 8000));
             Assert.Equal("接続", Ui.Text(m_Form, "btnConnect"));
         }
