@@ -452,17 +452,8 @@ namespace PT
         /// </summary>
         private void InitGraphRealTime()
         {
-            chartAnalog.Series.Clear();
-            chartAnalog.ChartAreas[0].AxisX.Minimum = 0;
-            chartAnalog.ChartAreas[0].AxisX.Maximum = CalcGraphLimigMin() * 60;
-            chartAnalog.ChartAreas[0].AxisX.Interval = chartAnalog.ChartAreas[0].AxisX.Maximum / m_intXCnt * m_intXCntSub;
-
-            for (int j = 0; j < listchInfo.Count; j++)
-            {
-                Series s = NewSeries(j);
-                s.IsVisibleInLegend = listCmbSeries[j].Enabled;
-                chartAnalog.Series.Add(s);
-            }
+            double dMax = CalcGraphLimigMin() * 60;
+            InitGraph(dMax, dMax / m_intXCnt * m_intXCntSub);
         }
 
         /// <summary>
@@ -470,10 +461,18 @@ namespace PT
         /// </summary>
         private void InitGraphLog()
         {
+            InitGraph(m_intXCnt * m_dLogSamplingPiriod, m_intXCntSub * m_dLogSamplingPiriod);
+        }
+
+        /// <summary>
+        /// 横軸を設定し、チャンネル毎の空の系列を作る（凡例は選択中のチャンネルのみ）
+        /// </summary>
+        private void InitGraph(double dMaximum, double dInterval)
+        {
             chartAnalog.Series.Clear();
             chartAnalog.ChartAreas[0].AxisX.Minimum = 0;
-            chartAnalog.ChartAreas[0].AxisX.Maximum = m_intXCnt * m_dLogSamplingPiriod;
-            chartAnalog.ChartAreas[0].AxisX.Interval = m_intXCntSub * m_dLogSamplingPiriod;
+            chartAnalog.ChartAreas[0].AxisX.Maximum = dMaximum;
+            chartAnalog.ChartAreas[0].AxisX.Interval = dInterval;
 
             for (int j = 0; j < listchInfo.Count; j++)
             {

@@ -87,7 +87,6 @@ namespace RS485_Sample.ThreadClass
         private bool m_FailedRaised = false;
 
         private Timer m_SamplingTimer = null;
-        private OnSamplingDataRecvedEvent m_SamplingRecved = null;
         private int m_SamplingPending = 0;
 
         #endregion ▲定数・変数
@@ -567,7 +566,6 @@ namespace RS485_Sample.ThreadClass
         {
             SamplingStop();
             string[] row = Row(1, flgMain2 ? "IVリアルタイム" : "リアルタイム");
-            m_SamplingRecved = SamplingRecved;
             IsSampling = true;
             m_SamplingTimer = new Timer(state =>
             {
@@ -584,7 +582,7 @@ namespace RS485_Sample.ThreadClass
                         Raise(EVENT_TYPE.SAMPLING_COMPLETE);
                         return;
                     }
-                    m_SamplingRecved?.Invoke(lstWords);
+                    SamplingRecved?.Invoke(lstWords);
                 });
             }, null, 0, nSamplingMs);
         }
