@@ -149,6 +149,7 @@ namespace PT.Tests
             {
                 Ui.Post(() => Control<Button>("btnSavePathSelect").PerformClick());
                 Ui.AnswerDialog(dir);
+                Assert.True(BoardFixture.WaitFor(() => clsSettingFile.SamplingOutputDir == dir));
                 Ui.Click(m_Form, "btnStart");
                 Assert.True(BoardFixture.WaitFor(() => Directory.GetFiles(dir).Length == 1 && File.ReadAllLines(Directory.GetFiles(dir)[0]).Length > 3));
                 Ui.Run(() => Ui.SetField(m_Form, "m_nSaveLimit", 0));

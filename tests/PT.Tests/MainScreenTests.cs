@@ -132,6 +132,7 @@ namespace PT.Tests
             finally
             {
                 Properties.Settings.Default.SamplingOutputDir = output;
+                Properties.Settings.Default.Save();
                 Restart();
                 clsDirectory.Delete(dir);
             }
