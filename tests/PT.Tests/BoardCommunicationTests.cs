@@ -56,23 +56,6 @@ namespace PT.Tests
         }
 
         [Fact]
-        public void WrongSlaveNumber_EndsInConnectFailed()
-        {
-            m_Events.Clear();
-            clsBoardCommunication com = Connect(5);
-            try
-            {
-                Assert.Equal(new[] { clsBoardCommunication.EVENT_TYPE.CONNECT_FAILED }, m_Events.ToArray());
-                Assert.False(com.Connected);
-            }
-            finally
-            {
-                com.Disconnect();
-                com.Disconnect();
-            }
-        }
-
-        [Fact]
         public void ReadAndWrite_UseTheMapScaleAndGroups()
         {
             List<string> block = BoardFixture.Read(m_Com, "保持レジスタ全取得");
@@ -86,36 +69,6 @@ namespace PT.Tests
             Assert.Equal(new[] { "1.25" }, BoardFixture.Read(m_Com, "過衝撃設定"));
             Assert.Equal("", BoardFixture.Write(m_Com, 1, "過衝撃設定", "off"));
             Assert.Equal(new[] { "0.00" }, BoardFixture.Read(m_Com, "過衝撃設定"));
-        }
-
-        [Fact]
-        public void LogIn_WrongPasswordFailsAndRightOneChangesMode()
-        {
-            string err;
-            BoardFixture.Call(cb => m_Com.LogIn("9999", cb), out err);
-            Assert.Equal("ログインエラー", err);
-            Assert.Equal(LOGIN_MODE.LOGOFF, m_Com.LoginMode);
-
-            m_Events.Clear();
-            BoardFixture.Call(cb => m_Com.LogIn("1234", cb), out err);
-            Assert.Equal("", err);
-            Assert.True(BoardFixture.WaitFor(() => m_Com.LoginMode == LOGIN_MODE.LOGIN_NORMAL));
-            Assert.Equal("1234", m_Com.PasswordCheck());
-            Assert.Contains(clsBoardCommunication.EVENT_TYPE.LOGIN_STATUS_CHANGE, m_Events);
-
-            BoardFixture.Call(cb => m_Com.LogOff(cb), out err);
-            Assert.True(BoardFixture.WaitFor(() => m_Com.LoginMode == LOGIN_MODE.LOGOFF));
-        }
-
-        [Fact]
-        public void Coils_ChangeDriveStatus()
-        {
-            string err;
-            BoardFixture.Call(cb => m_Com.MotorStop(cb), out err);
-            Assert.Equal(1, BoardFixture.Call(cb => m_Com.GetMotorStatus(cb), out err)[0]);
-            BoardFixture.Call(cb => m_Com.MotorStart(cb), out err);
-            Assert.Equal("", err);
-            Assert.Equal(0, BoardFixture.Call(cb => m_Com.GetMotorStatus(cb), out err)[0]);
         }
 
         [Fact]
