@@ -431,19 +431,21 @@ namespace PT
         /// </summary>
         private Series NewSeries(int j)
         {
-            ComboBox cmbSeries = pnlSeries.Controls.Find("cmbSeries" + j.ToString(), true)[0] as ComboBox;
-            Label lblSeriesUnit = pnlSeries.Controls.Find("lblSeriesUnit" + j.ToString(), true)[0] as Label;
+            ComboBox cmbSeries     = pnlSeries.Controls.Find("cmbSeries" + j.ToString(), true)[0] as ComboBox;
+            Label lblSeriesUnit    = pnlSeries.Controls.Find("lblSeriesUnit" + j.ToString(), true)[0] as Label;
 
-            Series s = new Series();
-            s.Name = strHeader[j] + "　(" + cmbSeries.Text + " " + lblSeriesUnit.Text + ")";
-            s.ChartType = SeriesChartType.FastLine;
-            s.Color = clrLine[j];
-            s.BorderWidth = 2;
-            s.Label = "(#VALX,#VAL)";
-            s.LabelForeColor = Color.Transparent;
-            s.LabelBorderColor = Color.Transparent;
+            System.Windows.Forms.DataVisualization.Charting.Series s = new System.Windows.Forms.DataVisualization.Charting.Series();
+            // The legend name carries the selected scale and unit, so it has to be rebuilt
+            // whenever the scale changes.
+            s.Name                    = strHeader[j] + "　(" + cmbSeries.Text + " " + lblSeriesUnit.Text + ")";
+            s.ChartType               = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.FastLine;
+            s.Color                   = clrLine[j];
+            s.BorderWidth             = 2;
+            s.Label                   = "(#VALX,#VAL)";
+            s.LabelForeColor          = Color.Transparent;
+            s.LabelBorderColor        = Color.Transparent;
             s.SmartLabelStyle.CalloutLineColor = Color.Transparent;
-            s.LabelToolTip = "(#VALX,#VAL)";
+            s.LabelToolTip            = "(#VALX,#VAL)";
             return s;
         }
 

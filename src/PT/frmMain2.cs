@@ -162,22 +162,8 @@ namespace PT
 
                 chartAnalog.ChartAreas[0].AxisX.Interval = m_intXCntSub * CalcSamplingRate();
 
-				ComboBox cmbSeries     = pnlSeries.Controls.Find("cmbSeries" + j.ToString(), true)[0] as ComboBox;
-				Label lblSeriesUnit    = pnlSeries.Controls.Find("lblSeriesUnit" + j.ToString(), true)[0] as Label;
-
 				//系列追加
-				System.Windows.Forms.DataVisualization.Charting.Series s = new System.Windows.Forms.DataVisualization.Charting.Series();
-				// The legend name carries the selected scale and unit, so it has to be rebuilt
-				// whenever the scale changes.
-				s.Name                    = strHeader[j] + "　(" + cmbSeries.Text + " " + lblSeriesUnit.Text + ")";
-				s.ChartType               = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.FastLine;
-				s.Color                   = clrLine[j];
-				s.BorderWidth             = 2;
-				s.Label                   = "(#VALX,#VAL)";
-				s.LabelForeColor          = Color.Transparent;
-				s.LabelBorderColor        = Color.Transparent;
-				s.SmartLabelStyle.CalloutLineColor = Color.Transparent;
-				s.LabelToolTip            = "(#VALX,#VAL)";
+				Series s = NewSeries(j);
 
 				// The two points span the axis extents, from (0,0) to (Xmax,Ymax), so the empty
 				// series still lays out the full area.
