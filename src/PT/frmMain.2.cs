@@ -341,13 +341,14 @@ namespace PT
                     (CheckBox)this.pnlSeries.Controls.Find("chkCenter" + intIndex.ToString(), true)[0];
 
                         double dblData = 0;
+                        double dblRawData = 0;
 
                         for (; i < j; i++)
                         {
                             double ndblData = 0;
                             if (double.TryParse(readarry[i].Value, out ndblData))
                             {
-                                dblData = ndblData;
+                                dblRawData = ndblData;
                             }
 
                             // The raw reading is divided by the chosen scale and multiplied by the
@@ -355,7 +356,7 @@ namespace PT
                             // step. Example: scale 5, interval 10, reading 12.5 → 25. The centre
                             // shift and the channel offset are then added, and the result is
                             // clamped to 0..AxisY.Maximum.
-                            dblData = dblData / double.Parse(listCmbSeries[intIndex].Text) * chartAnalog.ChartAreas[0].AxisY.Interval;
+                            dblData = dblRawData / double.Parse(listCmbSeries[intIndex].Text) * chartAnalog.ChartAreas[0].AxisY.Interval;
 
                             if (chkCenterLine.Checked)
                             {
@@ -455,7 +456,7 @@ namespace PT
                         // save.
                         Setting.clsSettingFile.LogBmpSaveDir = System.IO.Directory.GetParent(dialog.FileName).FullName;
 
-                        img.Save(dialog.FileName);
+                        img.Save(dialog.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
                     }
                 }
             }
@@ -496,7 +497,8 @@ namespace PT
             // bits give the trip causes.
             if (ErrMsg != "")
             {
-                //エラー
+                //エラー（次の監視は続ける）
+                this.BeginInvoke((MethodInvoker)(() => tmErrCheck.Start()));
                 return;
             }
 
@@ -609,6 +611,7 @@ namespace PT
                                 }
                                 else
                                 {
+                                    m_ushBeforeErrStatus = ushData;
                                     return;
                                 }
                             }
@@ -851,6 +854,7 @@ namespace PT
 
             e.Graphics.FillRectangle(backcolor, e.Bounds);
             e.Graphics.DrawString(tabName, e.Font, forecolor, e.Bounds, stringFormat);
+            stringFormat.Dispose();
         }
 
         private void tabMode_SelectedIndexChanged(object sender, EventArgs e)
@@ -912,7 +916,7 @@ namespace PT
             if (e.TabPageIndex == 0)
             {
                 // Real-time updating stops as soon as leaving tab 0 is requested, before the user
-                // answers the prompt.
+                // answers the prompt, and starts again if the user cancels.
                 tmUpdate.Stop();
 
                 if (m_bOutputSamplingData)
@@ -925,6 +929,7 @@ namespace PT
                     else
                     {
                         e.Cancel = true;
+                        tmUpdate.Start();
                     }
                 }
 

@@ -848,7 +848,7 @@ namespace PT
                                         }
 
                                         btnConnect.Text = "切断";
-                                        btnConnect.PerformClick();
+                                        btnConnect_Click(btnConnect, EventArgs.Empty);
 
                                         lblConStatus.Visible = true;
                                         btnConnect.Enabled = true;

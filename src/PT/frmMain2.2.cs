@@ -195,9 +195,10 @@ namespace PT
                     {
                         this.lblSettingValue11.Text = lstData[0];
 
-                        // Highlighting happens before the status is stored. If the parse throws,
+                        // Highlighting happens before the status is stored. Only the low byte
+                        // goes to SetErrStatus, as in OnErrCheckEvent. If the parse throws,
                         // m_ushBeforeErrStatus keeps its previous value.
-                        SetErrStatus(Byte.Parse(lstData[1]));
+                        SetErrStatus((Byte)(UInt16.Parse(lstData[1]) & 0xFF));
                         m_ushBeforeErrStatus = UInt16.Parse(lstData[1]);
                     }
                     else if(DataName == "IV入力レジスタ全取得1")
@@ -700,18 +701,19 @@ namespace PT
 
                         CheckBox chk = pnlSeries.Controls.Find("chkCenter" + i.ToString(), true)[0] as CheckBox;
                         double dValue=0;
+                        double dRawValue=0;
 
                         for (int j = nStart; j < nEnd; j++)
                         {
                             double dTemp=0;
                             if (double.TryParse(dataAry[j].Value, out dTemp))
                             {
-                                dValue = dTemp;
+                                dRawValue = dTemp;
                             }
 
                             // Raw value divided by scale, times the Y interval. For example, 200
                             // with scale 100 and Interval 10 plots as 20.
-                            dValue = dValue / double.Parse(listCmbSeries[i].Text) * chartAnalog.ChartAreas[0].AxisY.Interval;
+                            dValue = dRawValue / double.Parse(listCmbSeries[i].Text) * chartAnalog.ChartAreas[0].AxisY.Interval;
                             if (chk.Checked)
                             {
                                 dValue = dValue + 50;
@@ -797,7 +799,7 @@ namespace PT
                         // The chosen folder is remembered and offered as the starting folder on
                         // the next save.
                         PT.Setting.clsSettingFile.LogBmpSaveDir = System.IO.Directory.GetParent(sfd.FileName).FullName;
-                        bmpNew.Save(sfd.FileName);
+                        bmpNew.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
                     }
                 }
 

@@ -20,7 +20,12 @@ namespace PT
         /// </summary>
         private void OnErrCheckEvent(int RegType, string DataName, bool bResult, string ErrMsg, List<string> lstData)
         {
-            if (ErrMsg != "") return;
+            if (ErrMsg != "")
+            {
+                //エラー（次の監視は続ける）
+                this.BeginInvoke(new MethodInvoker(() => tmErrCheck.Start()));
+                return;
+            }
 
             UInt16 ushData = UInt16.Parse(lstData[1]);
             // The alarm dialog runs only on a rising edge: the status is nonzero now and was zero
@@ -131,6 +136,7 @@ namespace PT
                                         }
                                         else
                                         {
+                                            m_ushBeforeErrStatus = ushData;
                                             return;
                                         }
                                     }
@@ -182,9 +188,9 @@ namespace PT
                                         m_BoardCom.GetLogData2(1, new clsBoardCommunication.OnLogDataRecvedEvent(this.OnErrLogDataRecvedEvent));
                                     }
                                }
-                            // The previous status is stored only when the dialog path runs to the
-                            // end. If the folder dialog is cancelled, the early return skips this
-                            // line, so the next nonzero poll raises the alarm dialog again.
+                            // The previous status is stored when the dialog path runs to the end,
+                            // and also before the early return of a cancelled folder dialog, so
+                            // the same alarm does not raise the dialog again on the next poll.
                             m_ushBeforeErrStatus = ushData;
                         }
                         catch { }
@@ -355,6 +361,7 @@ namespace PT
                     else
                     {
                         e.Cancel = true;
+                        tmUpdate.Start();
                     }
                 }
                 if (!e.Cancel)
@@ -393,6 +400,7 @@ namespace PT
             sf.LineAlignment = StringAlignment.Center;
             e.Graphics.FillRectangle(backBrush, e.Bounds);
             e.Graphics.DrawString(strText, e.Font, foreBrush, e.Bounds, sf);
+            sf.Dispose();
         }
 
         /// <summary>
@@ -1196,6 +1204,13 @@ namespace PT
             catch (Exception exp)
             {
                 MessageBox.Show(exp.Message);
+
+                // 接続できなかった時は未接続の状態に戻す
+                if (m_BoardCom != null) m_BoardCom.Disconnect();
+                m_BoardCom = null;
+                btnConnect.Text = "接続";
+                btnConnect.Enabled = true;
+                lblConStatus.Visible = true;
             }
         }
 

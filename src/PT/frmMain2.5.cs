@@ -316,7 +316,7 @@ namespace PT
                 LBL.ForeColor = Color.DarkGray;
 
                 //描画Offへ
-                chartAnalog.Series[Idx].Enabled = true;
+                chartAnalog.Series[Idx].Enabled = false;
                 chartAnalog.Series[Idx].IsVisibleInLegend = false;
 
                 //描画が始まる前にcheckを外した時用に疑似的にOFFにしておく

@@ -875,11 +875,12 @@ namespace PT
 											MessageBox.Show("ログファイルの保存に失敗しました(通信が切断されました)");
 										}
 
-										// Setting the text to "切断" makes PerformClick take the
-										// disconnect branch of btnConnect_Click, which nulls
-										// m_BoardCom and resets the button to "接続".
+										// Setting the text to "切断" makes btnConnect_Click take its
+										// disconnect branch, which nulls m_BoardCom and resets the
+										// button to "接続". It is called directly, because the button
+										// may still be disabled from the connect start.
 										btnConnect.Text = "切断";
-										btnConnect.PerformClick();
+										btnConnect_Click(btnConnect, EventArgs.Empty);
 
 										// The controls are re-enabled only after the disconnect
 										// branch has run.

@@ -474,32 +474,36 @@ namespace PT
                             // as text. For example, "123.4" becomes "12.34", "25" becomes "2.5"
                             // and "5" becomes "0.5". clcData keeps the original text, so the
                             // Substring calls below read from it, not from the rewritten entry.
-                            var dotpos = clcData.IndexOf('.');
-                            // Without a dot, one is appended so dotpos points just past the last
-                            // digit.
-                            if (dotpos < 0)
+                            // An empty value has no decimal point to move and stays empty.
+                            if (clcData != string.Empty)
                             {
-                                lstData[lstData.Count - 2] += ".";
-                                dotpos = lstData[lstData.Count - 2].Length - 1;
-                            }
+                                var dotpos = clcData.IndexOf('.');
+                                // Without a dot, one is appended so dotpos points just past the last
+                                // digit.
+                                if (dotpos < 0)
+                                {
+                                    lstData[lstData.Count - 2] += ".";
+                                    dotpos = lstData[lstData.Count - 2].Length - 1;
+                                }
 
-                            // With only one digit before the dot, no integer part is left after
-                            // the shift, so the result starts with 0.
-                            if (dotpos == 1)
-                            {
-                                lstData[lstData.Count - 2] = "0";
-                            }
-                            else
-                            {
-                                lstData[lstData.Count - 2] = clcData.Substring(0, dotpos - 1);
-                            }
+                                // With only one digit before the dot, no integer part is left after
+                                // the shift, so the result starts with 0.
+                                if (dotpos == 1)
+                                {
+                                    lstData[lstData.Count - 2] = "0";
+                                }
+                                else
+                                {
+                                    lstData[lstData.Count - 2] = clcData.Substring(0, dotpos - 1);
+                                }
 
-                            lstData[lstData.Count - 2] += "." + clcData.Substring(dotpos - 1, 1);
+                                lstData[lstData.Count - 2] += "." + clcData.Substring(dotpos - 1, 1);
 
-                            // Digits after the original dot follow the moved digit unchanged.
-                            if (dotpos + 1 < clcData.Length)
-                            {
-                                lstData[lstData.Count - 2] += clcData.Substring(dotpos + 1);
+                                // Digits after the original dot follow the moved digit unchanged.
+                                if (dotpos + 1 < clcData.Length)
+                                {
+                                    lstData[lstData.Count - 2] += clcData.Substring(dotpos + 1);
+                                }
                             }
 
                             // i walks lstData across all pages in page-then-control order. lstData

@@ -23,10 +23,13 @@ namespace PT
                     sf.LineAlignment = StringAlignment.Far;
                     sf.Alignment = StringAlignment.Far;
                     Brush brs = new SolidBrush(cmb.ForeColor);
+                    Brush brsOwn = brs;
                     if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
                         brs = SystemBrushes.HighlightText;
 
                     e.Graphics.DrawString(cmb.Items[e.Index].ToString(), cmb.Font, brs, e.Bounds, sf);
+                    brsOwn.Dispose();
+                    sf.Dispose();
                 }
             }
         }

@@ -629,6 +629,13 @@ namespace PT
             catch (Exception err)
             {
                 MessageBox.Show(err.Message);
+
+                // 接続できなかった時は未接続の状態に戻す
+                if (this.m_BoardCom != null) this.m_BoardCom.Disconnect();
+                this.m_BoardCom = null;
+                this.btnConnect.Text = "接続";
+                this.btnConnect.Enabled = true;
+                this.lblConStatus.Visible = true;
             }
         }
 

@@ -403,7 +403,7 @@ namespace PT
                 if (!IsInputCheckOkSub(0)) return false;
                 // This runs after the range check, which allows up to 200. A limit above 100 needs
                 // an explicit Yes. Any other answer refocuses the box and aborts the write.
-                if ((cmbMaxA1T.Text != "OFF"))
+                if (!IsInputData_Off(cmbMaxA1T))
                 {
                     if ((cmbMaxA1T.Text != "") && (100.0 < double.Parse(cmbMaxA1T.Text)))
                     {
@@ -415,7 +415,7 @@ namespace PT
                         }
                     }
                 }
-                if ((cmbMaxB1T.Text != "OFF"))
+                if (!IsInputData_Off(cmbMaxB1T))
                 {
                     if ((cmbMaxB1T.Text != "") && (100.0 < double.Parse(cmbMaxB1T.Text)))
                     {
@@ -428,7 +428,7 @@ namespace PT
 
                     }
                 }
-                if ((cmbMinA1T.Text != "OFF"))
+                if (!IsInputData_Off(cmbMinA1T))
                 {
                     if ((cmbMinA1T.Text != "") && (100.0 < double.Parse(cmbMinA1T.Text)))
                     {
@@ -440,7 +440,7 @@ namespace PT
                         }
                     }
                 }
-                if ((cmbMinB1T.Text != "OFF"))
+                if (!IsInputData_Off(cmbMinB1T))
                 {
                     if ((cmbMinB1T.Text != "") && (100.0 < double.Parse(cmbMinB1T.Text)))
                     {
@@ -456,7 +456,7 @@ namespace PT
             if (chkAllParm2.Checked)
             {
                 if (!IsInputCheckOkSub(1)) return false;
-                if ((cmbMaxA2T.Text != "OFF"))
+                if (!IsInputData_Off(cmbMaxA2T))
                 {
                     if ((cmbMaxA2T.Text != "") && (100.0 < double.Parse(cmbMaxA2T.Text)))
                     {
@@ -468,7 +468,7 @@ namespace PT
                         }
                     }
                 }
-                if ((cmbMaxB2T.Text != "OFF"))
+                if (!IsInputData_Off(cmbMaxB2T))
                 {
                     if ((cmbMaxB2T.Text != "") && (100.0 < double.Parse(cmbMaxB2T.Text)))
                     {
@@ -481,7 +481,7 @@ namespace PT
 
                     }
                 }
-                if ((cmbMinA2T.Text != "OFF"))
+                if (!IsInputData_Off(cmbMinA2T))
                 {
                     if ((cmbMinA2T.Text != "") && (100.0 < double.Parse(cmbMinA2T.Text)))
                     {
@@ -493,7 +493,7 @@ namespace PT
                         }
                     }
                 }
-                if ((cmbMinB2T.Text != "OFF"))
+                if (!IsInputData_Off(cmbMinB2T))
                 {
                     if ((cmbMinB2T.Text != "") && (100.0 < double.Parse(cmbMinB2T.Text)))
                     {
@@ -509,7 +509,7 @@ namespace PT
             if (chkAllParm3.Checked)
             {
                 if (!IsInputCheckOkSub(2)) return false;
-                if ((cmbMaxA3T.Text != "OFF"))
+                if (!IsInputData_Off(cmbMaxA3T))
                 {
                     if ((cmbMaxA3T.Text != "") && (100.0 < double.Parse(cmbMaxA3T.Text)))
                     {
@@ -521,7 +521,7 @@ namespace PT
                         }
                     }
                 }
-                if ((cmbMaxB3T.Text != "OFF"))
+                if (!IsInputData_Off(cmbMaxB3T))
                 {
                     if ((cmbMaxB3T.Text != "") && (100.0 < double.Parse(cmbMaxB3T.Text)))
                     {
@@ -534,7 +534,7 @@ namespace PT
 
                     }
                 }
-                if ((cmbMinA3T.Text != "OFF"))
+                if (!IsInputData_Off(cmbMinA3T))
                 {
                     if ((cmbMinA3T.Text != "") && (100.0 < double.Parse(cmbMinA3T.Text)))
                     {
@@ -546,7 +546,7 @@ namespace PT
                         }
                     }
                 }
-                if ((cmbMinB3T.Text != "OFF"))
+                if (!IsInputData_Off(cmbMinB3T))
                 {
                     if ((cmbMinB3T.Text != "") && (100.0 < double.Parse(cmbMinB3T.Text)))
                     {
@@ -562,7 +562,7 @@ namespace PT
             if (chkAllParm4.Checked)
             {
                 if (!IsInputCheckOkSub(3)) return false;
-                if ((cmbMaxA4T.Text != "OFF"))
+                if (!IsInputData_Off(cmbMaxA4T))
                 {
                     if ((cmbMaxA4T.Text != "") && (100.0 < double.Parse(cmbMaxA4T.Text)))
                     {
@@ -574,7 +574,7 @@ namespace PT
                         }
                     }
                 }
-                if ((cmbMaxB4T.Text != "OFF"))
+                if (!IsInputData_Off(cmbMaxB4T))
                 {
                     if ((cmbMaxB4T.Text != "") && (100.0 < double.Parse(cmbMaxB4T.Text)))
                     {
@@ -587,7 +587,7 @@ namespace PT
 
                     }
                 }
-                if ((cmbMinA4T.Text != "OFF"))
+                if (!IsInputData_Off(cmbMinA4T))
                 {
                     if ((cmbMinA4T.Text != "") && (100.0 < double.Parse(cmbMinA4T.Text)))
                     {
@@ -599,7 +599,7 @@ namespace PT
                         }
                     }
                 }
-                if ((cmbMinB4T.Text != "OFF"))
+                if (!IsInputData_Off(cmbMinB4T))
                 {
                     if ((cmbMinB4T.Text != "") && (100.0 < double.Parse(cmbMinB4T.Text)))
                     {
@@ -784,6 +784,7 @@ namespace PT
                             WriteCnt = -1;
 
                             MessageBox.Show("書き込みが完了しました");
+                            m_ReadData = true;
                             m_BoardCom.ReadData(1, "IV保持レジスタ全取得", OnDataReadEvent);
                             if (m_BoardCom.LoginMode == Setting.LOGIN_MODE.LOGIN_MASTER)
                             {
@@ -1037,6 +1038,8 @@ namespace PT
                     if (ErrMsg != "")
                     {
                         MessageBox.Show("データの取得に失敗しました" + "(" + ErrMsg + ")");
+                        // A failed read fills nothing more, so edits tick the groups again.
+                        m_ReadData = false;
                     }
                     else
                     {
@@ -1125,16 +1128,16 @@ namespace PT
         private void SetLoadFactor()
         {
             // Output torque = set percentage / 100 × rated torque, to one decimal. For example, 80
-            // % of a rated 25.0 N·m gives 20.0. "OFF" is copied as text, and a blank rated torque
-            // blanks the result. Nothing is computed before SetBoardCom. A blank or non-numeric
-            // percentage makes float.Parse throw.
+            // % of a rated 25.0 N·m gives 20.0. "OFF" in any letter case is copied as "OFF", and a
+            // blank rated torque or a blank percentage blanks the result. Nothing is computed
+            // before SetBoardCom. A non-numeric percentage makes float.Parse throw.
             if (m_BoardCom != null)
             {
-                if (cmbMaxA1T.Text == "OFF")
+                if (IsInputData_Off(cmbMaxA1T))
                 {
                     txtMaxA1R.Text = "OFF";
                 }
-                else if(txtRatedT.Text!="")
+                else if (txtRatedT.Text != "" && cmbMaxA1T.Text.Trim() != "")
                 {
                     txtMaxA1R.Text = ((float.Parse(cmbMaxA1T.Text) / 100) * float.Parse(txtRatedT.Text)).ToString("F1");
                 }
@@ -1145,11 +1148,11 @@ namespace PT
             }
             if (m_BoardCom != null)
             {
-                if (cmbMaxB1T.Text == "OFF")
+                if (IsInputData_Off(cmbMaxB1T))
                 {
                     txtMaxB1R.Text = "OFF";
                 }
-                else if (txtRatedT.Text != "")
+                else if (txtRatedT.Text != "" && cmbMaxB1T.Text.Trim() != "")
                 {
                     txtMaxB1R.Text = ((float.Parse(cmbMaxB1T.Text) / 100) * float.Parse(txtRatedT.Text)).ToString("F1");
                 }
@@ -1160,11 +1163,11 @@ namespace PT
             }
             if (m_BoardCom != null)
             {
-                if (cmbMinA1T.Text == "OFF")
+                if (IsInputData_Off(cmbMinA1T))
                 {
                     txtMinA1R.Text = "OFF";
                 }
-                else if (txtRatedT.Text != "")
+                else if (txtRatedT.Text != "" && cmbMinA1T.Text.Trim() != "")
                 {
                     txtMinA1R.Text = ((float.Parse(cmbMinA1T.Text) / 100) * float.Parse(txtRatedT.Text)).ToString("F1");
                 }
@@ -1175,11 +1178,11 @@ namespace PT
             }
             if (m_BoardCom != null)
             {
-                if (cmbMinB1T.Text == "OFF")
+                if (IsInputData_Off(cmbMinB1T))
                 {
                     txtMinB1R.Text = "OFF";
                 }
-                else if (txtRatedT.Text != "")
+                else if (txtRatedT.Text != "" && cmbMinB1T.Text.Trim() != "")
                 {
                     txtMinB1R.Text = ((float.Parse(cmbMinB1T.Text) / 100) * float.Parse(txtRatedT.Text)).ToString("F1");
                 }
@@ -1190,11 +1193,11 @@ namespace PT
             }
             if (m_BoardCom != null)
             {
-                if (cmbMaxA2T.Text == "OFF")
+                if (IsInputData_Off(cmbMaxA2T))
                 {
                     txtMaxA2R.Text = "OFF";
                 }
-                else if (txtRatedT.Text != "")
+                else if (txtRatedT.Text != "" && cmbMaxA2T.Text.Trim() != "")
                 {
                     txtMaxA2R.Text = ((float.Parse(cmbMaxA2T.Text) / 100) * float.Parse(txtRatedT.Text)).ToString("F1");
                 }
@@ -1205,11 +1208,11 @@ namespace PT
             }
             if (m_BoardCom != null)
             {
-                if (cmbMaxB2T.Text == "OFF")
+                if (IsInputData_Off(cmbMaxB2T))
                 {
                     txtMaxB2R.Text = "OFF";
                 }
-                else if (txtRatedT.Text != "")
+                else if (txtRatedT.Text != "" && cmbMaxB2T.Text.Trim() != "")
                 {
                     txtMaxB2R.Text = ((float.Parse(cmbMaxB2T.Text) / 100) * float.Parse(txtRatedT.Text)).ToString("F1");
                 }
@@ -1220,11 +1223,11 @@ namespace PT
             }
             if (m_BoardCom != null)
             {
-                if (cmbMinA2T.Text == "OFF")
+                if (IsInputData_Off(cmbMinA2T))
                 {
                     txtMinA2R.Text = "OFF";
                 }
-                else if (txtRatedT.Text != "")
+                else if (txtRatedT.Text != "" && cmbMinA2T.Text.Trim() != "")
                 {
                     txtMinA2R.Text = ((float.Parse(cmbMinA2T.Text) / 100) * float.Parse(txtRatedT.Text)).ToString("F1");
                 }
@@ -1235,11 +1238,11 @@ namespace PT
             }
             if (m_BoardCom != null)
             {
-                if (cmbMinB2T.Text == "OFF")
+                if (IsInputData_Off(cmbMinB2T))
                 {
                     txtMinB2R.Text = "OFF";
                 }
-                else if (txtRatedT.Text != "")
+                else if (txtRatedT.Text != "" && cmbMinB2T.Text.Trim() != "")
                 {
                     txtMinB2R.Text = ((float.Parse(cmbMinB2T.Text) / 100) * float.Parse(txtRatedT.Text)).ToString("F1");
                 }
@@ -1250,11 +1253,11 @@ namespace PT
             }
             if (m_BoardCom != null)
             {
-                if (cmbMaxA3T.Text == "OFF")
+                if (IsInputData_Off(cmbMaxA3T))
                 {
                     txtMaxA3R.Text = "OFF";
                 }
-                else if (txtRatedT.Text != "")
+                else if (txtRatedT.Text != "" && cmbMaxA3T.Text.Trim() != "")
                 {
                     txtMaxA3R.Text = ((float.Parse(cmbMaxA3T.Text) / 100) * float.Parse(txtRatedT.Text)).ToString("F1");
                 }
@@ -1265,11 +1268,11 @@ namespace PT
             }
             if (m_BoardCom != null)
             {
-                if (cmbMaxB3T.Text == "OFF")
+                if (IsInputData_Off(cmbMaxB3T))
                 {
                     txtMaxB3R.Text = "OFF";
                 }
-                else if (txtRatedT.Text != "")
+                else if (txtRatedT.Text != "" && cmbMaxB3T.Text.Trim() != "")
                 {
                     txtMaxB3R.Text = ((float.Parse(cmbMaxB3T.Text) / 100) * float.Parse(txtRatedT.Text)).ToString("F1");
                 }
@@ -1280,11 +1283,11 @@ namespace PT
             }
             if (m_BoardCom != null)
             {
-                if (cmbMinA3T.Text == "OFF")
+                if (IsInputData_Off(cmbMinA3T))
                 {
                     txtMinA3R.Text = "OFF";
                 }
-                else if (txtRatedT.Text != "")
+                else if (txtRatedT.Text != "" && cmbMinA3T.Text.Trim() != "")
                 {
                     txtMinA3R.Text = ((float.Parse(cmbMinA3T.Text) / 100) * float.Parse(txtRatedT.Text)).ToString("F1");
                 }
@@ -1295,11 +1298,11 @@ namespace PT
             }
             if (m_BoardCom != null)
             {
-                if (cmbMinB3T.Text == "OFF")
+                if (IsInputData_Off(cmbMinB3T))
                 {
                     txtMinB3R.Text = "OFF";
                 }
-                else if (txtRatedT.Text != "")
+                else if (txtRatedT.Text != "" && cmbMinB3T.Text.Trim() != "")
                 {
                     txtMinB3R.Text = ((float.Parse(cmbMinB3T.Text) / 100) * float.Parse(txtRatedT.Text)).ToString("F1");
                 }
@@ -1310,11 +1313,11 @@ namespace PT
             }
             if (m_BoardCom != null)
             {
-                if (cmbMaxA4T.Text == "OFF")
+                if (IsInputData_Off(cmbMaxA4T))
                 {
                     txtMaxA4R.Text = "OFF";
                 }
-                else if (txtRatedT.Text != "")
+                else if (txtRatedT.Text != "" && cmbMaxA4T.Text.Trim() != "")
                 {
                     txtMaxA4R.Text = ((float.Parse(cmbMaxA4T.Text) / 100) * float.Parse(txtRatedT.Text)).ToString("F1");
                 }
@@ -1325,11 +1328,11 @@ namespace PT
             }
             if (m_BoardCom != null)
             {
-                if (cmbMaxB4T.Text == "OFF")
+                if (IsInputData_Off(cmbMaxB4T))
                 {
                     txtMaxB4R.Text = "OFF";
                 }
-                else if (txtRatedT.Text != "")
+                else if (txtRatedT.Text != "" && cmbMaxB4T.Text.Trim() != "")
                 {
                     txtMaxB4R.Text = ((float.Parse(cmbMaxB4T.Text) / 100) * float.Parse(txtRatedT.Text)).ToString("F1");
                 }
@@ -1340,11 +1343,11 @@ namespace PT
             }
             if (m_BoardCom != null)
             {
-                if (cmbMinA4T.Text == "OFF")
+                if (IsInputData_Off(cmbMinA4T))
                 {
                     txtMinA4R.Text = "OFF";
                 }
-                else if (txtRatedT.Text != "")
+                else if (txtRatedT.Text != "" && cmbMinA4T.Text.Trim() != "")
                 {
                     txtMinA4R.Text = ((float.Parse(cmbMinA4T.Text) / 100) * float.Parse(txtRatedT.Text)).ToString("F1");
                 }
@@ -1355,11 +1358,11 @@ namespace PT
             }
             if (m_BoardCom != null)
             {
-                if (cmbMinB4T.Text == "OFF")
+                if (IsInputData_Off(cmbMinB4T))
                 {
                     txtMinB4R.Text = "OFF";
                 }
-                else if (txtRatedT.Text != "")
+                else if (txtRatedT.Text != "" && cmbMinB4T.Text.Trim() != "")
                 {
                     txtMinB4R.Text = ((float.Parse(cmbMinB4T.Text) / 100) * float.Parse(txtRatedT.Text)).ToString("F1");
                 }
@@ -1642,11 +1645,14 @@ namespace PT
                     sf.Alignment = StringAlignment.Far;
 
                     Brush b = new SolidBrush(cmb.ForeColor);
+                    Brush bOwn = b;
                     if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
                         b = System.Drawing.SystemBrushes.HighlightText;
                     //描画する文字列
                     e.Graphics.DrawString(cmb.Items[e.Index].ToString(),
                                           cmb.Font, b, e.Bounds, sf);
+                    bOwn.Dispose();
+                    sf.Dispose();
                 }
             }
         }

@@ -112,12 +112,12 @@ namespace Utility
                 //using節電が終了したときにクラス内が閉じられます
                 using (StreamWriter sr = new StreamWriter(FileName, true, Encoding.GetEncoding("Shift_JIS")))
                 {
-                    string strData = "";
+                    string strData = null;
                     foreach (string str in Data)
                     {
-                        // An empty leading field is not followed by a comma, so empty values at
-                        // the start are lost. For example, ("", "a") writes "a".
-                        if (strData != "")
+                        // Every field after the first is preceded by a comma, empty ones too. For
+                        // example, ("", "a") writes ",a".
+                        if (strData != null)
                         {
                             strData += ",";
                         }

@@ -15,8 +15,9 @@ namespace Utility
         {
             string strDir = Path.GetDirectoryName(strFileName);
 
-            // A path with no directory part makes GetDirectoryName return an empty string or null.
-            Create(strDir);
+            // A path with no directory part makes GetDirectoryName return an empty string, and a
+            // root path null. Neither has a folder to create.
+            if (!string.IsNullOrEmpty(strDir)) Create(strDir);
         }
 
         /// <summary>
@@ -27,6 +28,8 @@ namespace Utility
         {
             // 指定したパスの親ディレクトリの名前を返す
             DirectoryInfo ParentDir = Directory.GetParent(strDir);
+            // ドライブのルートには親がなく、作成も不要
+            if (ParentDir == null) return;
             string Path = ParentDir.FullName; // フルパス
 
             if (Directory.Exists(Path) != false)

@@ -43,6 +43,14 @@ namespace PT.Tests
             Ui.Click(m_Form, "btnConnect");
             Assert.Equal("接続", Ui.Text(m_Form, "btnConnect"));
 
+            // a COM port that does not open fails while the button is still disabled
+            frmStart.ComPort = "/nonexistent/com";
+            Ui.Click(m_Form, "btnConnect");
+            Assert.True(BoardFixture.WaitFor(() => Ui.Text(m_Form, "lblConStatus") == "接続NG"));
+            Assert.Equal("接続", Ui.Text(m_Form, "btnConnect"));
+            Assert.Null(Com);
+            frmStart.ComPort = m_Board.ComPort;
+
             var other = new clsBoardCommunication(m_Board.ComPort, 1);
             string err;
             try
@@ -95,6 +103,21 @@ namespace PT.Tests
             string dir = TempDir();
             try
             {
+                // the folder dialog cancelled: the same cause does not prompt again
+                Action<string> poll = status => Ui.Run(() => Ui.Call(m_Form, "OnErrCheckEvent", 1, "IV入力レジスタ全取得2", true, "", new System.Collections.Generic.List<string> { "1", status }));
+                poll("64");
+                Assert.Equal("以下の要因で警告が発生しました。ログをファイル保存しますか？\n振動", Ui.Answer());
+                Ui.AnswerDialog(null);
+                Assert.True(BoardFixture.WaitFor(() => Ui.Run(() => Ui.Field<ushort>(m_Form, "m_ushBeforeErrStatus") == 64)));
+                poll("64");
+                Assert.Null(Ui.Answer(DialogResult.OK, 1000));
+                poll("0");
+
+                // a failed status poll keeps the polling going
+                Ui.Run(() => Ui.Field<Timer>(m_Form, "tmErrCheck").Stop());
+                Ui.Run(() => Ui.Call(m_Form, "OnErrCheckEvent", 1, "IV入力レジスタ全取得2", false, "タイムアウト", null));
+                Assert.True(BoardFixture.WaitFor(() => Ui.Run(() => Ui.Field<Timer>(m_Form, "tmErrCheck").Enabled)));
+
                 Trip();
                 Handler("tmErrCheck_Tick");
                 Assert.Equal("以下の要因で警告が発生しました。ログをファイル保存しますか？\nトルク上限_A", Ui.Answer());
@@ -122,6 +145,7 @@ namespace PT.Tests
             Assert.True(BoardFixture.WaitFor(() => Ui.Text(m_Form, "textBox8") == "50" && Ui.Run(() => chart.Series[8].Points.Count) > 2));
             Assert.Equal(9, Ui.Run(() => chart.Series.Count));
             Assert.InRange(double.Parse(Ui.Text(m_Form, "textBox9")), 5, 25);
+            Assert.False(Ui.Run(() => { Control<Button>("btnSeries0").PerformClick(); return chart.Series[0].Enabled; }));
 
             Ui.Run(() => Control<ComboBox>("cmbSeries5").SelectedIndex = 2);
             Assert.Equal(2, Ui.Run(() => Control<ComboBox>("cmbSeries4").SelectedIndex));
@@ -152,6 +176,9 @@ namespace PT.Tests
                 Assert.True(BoardFixture.WaitFor(() => clsSettingFile.SamplingOutputDir == dir));
                 Ui.Click(m_Form, "btnStart");
                 Assert.True(BoardFixture.WaitFor(() => Directory.GetFiles(dir).Length == 1 && File.ReadAllLines(Directory.GetFiles(dir)[0]).Length > 3));
+                Ui.Post(() => Control<TabControl>("tabMode").SelectedIndex = 1);
+                Assert.Equal("測定中です。測定を終了してログ表示に切り替えますか？", Ui.Answer(DialogResult.Cancel));
+                Assert.True(BoardFixture.WaitFor(() => Ui.Run(() => Ui.Field<Timer>(m_Form, "tmUpdate").Enabled && Control<TabControl>("tabMode").SelectedIndex == 0)));
                 Ui.Run(() => Ui.SetField(m_Form, "m_nSaveLimit", 0));
                 Assert.True(BoardFixture.WaitFor(() => Directory.GetFiles(dir).Length >= 2));
                 Ui.Click(m_Form, "btnStop");
@@ -341,15 +368,17 @@ namespace PT.Tests
                 Assert.Equal("0.5", text("txtLogInterval"));
                 Assert.NotEqual("", text("txtXave"));
 
-                Ui.Run(() => Ui.Field<TextBox>(prm, "txtStartTime3").Text = "0.05");
+                // only group 3 is written (under Mono a read reply can be handled after the DIP
+                // switch reply, which ticks the groups it fills)
+                Ui.Run(() =>
+                {
+                    foreach (string group in new[] { "chkAllParm1", "chkAllParm2", "chkAllParm4" }) Ui.Field<CheckBox>(prm, group).Checked = false;
+                    Ui.Field<TextBox>(prm, "txtStartTime3").Text = "0.05";
+                });
                 Ui.Post(() => Ui.Field<Button>(prm, "btnWrite").PerformClick());
                 Assert.Equal("スタートタイムは0.1～30の範囲で入力してください", Ui.Answer());
 
-                Ui.Run(() =>
-                {
-                    Ui.Field<TextBox>(prm, "txtStartTime3").Text = "2.5";
-                    Ui.Field<CheckBox>(prm, "chkAllParm1").Checked = false;
-                });
+                Ui.Run(() => Ui.Field<TextBox>(prm, "txtStartTime3").Text = "2.5");
                 Ui.Post(() => Ui.Field<Button>(prm, "btnWrite").PerformClick());
                 Assert.Equal("上限値Aの設定負荷率が１００％を超えています。書き込んでよろしいでしょうか？", Ui.Answer(DialogResult.Yes));
                 Assert.Equal("上限値Bの設定負荷率が１００％を超えています。書き込んでよろしいでしょうか？", Ui.Answer(DialogResult.Yes));

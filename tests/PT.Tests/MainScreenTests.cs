@@ -70,6 +70,13 @@ namespace PT.Tests
             Handler("CmbSlaveNo_Changed");
             Assert.True(BoardFixture.WaitFor(() => Ui.Text(m_Form, "lblConStatus") == "接続NG", 8000));
             Assert.Equal("接続", Ui.Text(m_Form, "btnConnect"));
+
+            // a COM port that does not open fails while the button is still disabled
+            frmStart.ComPort = "/nonexistent/com";
+            Ui.Click(m_Form, "btnConnect");
+            Assert.True(BoardFixture.WaitFor(() => Ui.Run(() => Control<Label>("lblConStatus").Visible)));
+            Assert.Equal("接続", Ui.Text(m_Form, "btnConnect"));
+            Assert.Null(Com);
         }
 
         [Fact]
@@ -109,6 +116,22 @@ namespace PT.Tests
                 Handler("btnErrDbg_Click");
                 Assert.Equal(Color.MintCream, BackColor("lblSettingName9"));
 
+                // the folder dialog cancelled: the same cause does not prompt again
+                Ui.Run(() => Control<TextBox>("txtDbgErrCode").Text = "64");
+                Handler("btnErrDbg_Click");
+                Assert.Equal("以下の要因で停止しました。ログをファイル保存しますか？\n振動", Ui.Answer());
+                Ui.AnswerDialog(null);
+                Assert.True(BoardFixture.WaitFor(() => Ui.Run(() => Ui.Field<ushort>(m_Form, "m_ushBeforeErrStatus") == 64)));
+                Handler("btnErrDbg_Click");
+                Assert.Null(Ui.Answer(DialogResult.OK, 1000));
+                Ui.Run(() => Control<TextBox>("txtDbgErrCode").Text = "0");
+                Handler("btnErrDbg_Click");
+
+                // a failed status poll keeps the polling going
+                Ui.Run(() => Ui.Field<Timer>(m_Form, "tmErrCheck").Stop());
+                Ui.Run(() => Ui.Call(m_Form, "OnErrCheckEvent", 1, "入力レジスタ全取得2", false, "タイムアウト", null));
+                Assert.True(BoardFixture.WaitFor(() => Ui.Run(() => Ui.Field<Timer>(m_Form, "tmErrCheck").Enabled)));
+
                 // a measurement is running when the board trips on a low 上限A
                 clsSettingFile.SamplingOutputDir = Path.Combine(dir, "sampling");
                 Ui.Click(m_Form, "btnStart");
@@ -146,7 +169,7 @@ namespace PT.Tests
             Assert.InRange(double.Parse(Ui.Text(m_Form, "textBox3")), 200, 400);
             Assert.True(Com.IsSampling);
 
-            Ui.Click(m_Form, "btnSeries2");
+            Assert.False(Ui.Run(() => { Control<Button>("btnSeries2").PerformClick(); return chart.Series[2].Enabled; }));
             Assert.False(Ui.Run(() => Control<ComboBox>("cmbSeries2").Enabled || Control<TextBox>("textBox3").Enabled));
             Ui.Click(m_Form, "btnSeries2");
             Assert.True(Ui.Run(() => Control<ComboBox>("cmbSeries2").Enabled));
@@ -183,6 +206,11 @@ namespace PT.Tests
                 Assert.Equal("測定中", Ui.Text(m_Form, "lblSamplingStatus"));
                 Assert.True(BoardFixture.WaitFor(() => Directory.GetFiles(dir).Length == 1 && File.ReadAllLines(Directory.GetFiles(dir)[0]).Length > 3));
                 Assert.NotEqual("00:00:00.000", Ui.Text(m_Form, "lblSamplingTime"));
+
+                // leaving the real-time tab refused: the graph goes on updating
+                Ui.Post(() => Control<TabControl>("tabMode").SelectedIndex = 1);
+                Assert.Equal("測定中です。測定を終了してログ表示に切り替えますか？", Ui.Answer(DialogResult.Cancel));
+                Assert.True(BoardFixture.WaitFor(() => Ui.Run(() => Ui.Field<Timer>(m_Form, "tmUpdate").Enabled && Control<TabControl>("tabMode").SelectedIndex == 0)));
 
                 // past the save limit the next row starts file 0001
                 Ui.Run(() => Ui.SetField(m_Form, "m_nSaveLimit", 0));

@@ -98,6 +98,18 @@ namespace PT.Tests
             Assert.False(ok);
             Assert.Equal("txtMaxB50_3", Ui.Run(() => m_Form.ActiveControl == null ? "" : m_Form.ActiveControl.Name));
         }
+
+        [Fact]
+        public void Read_FillsTheControlsWhenTheVibrationValueIsEmpty()
+        {
+            var data = Enumerable.Repeat("1.0", 55).ToList();
+            data[53] = "";
+            Ui.Run(() => Ui.SetField(m_Form, "m_ReadData", true));
+            Ui.Run(() => Ui.Call(m_Form, "OnDataReadEvent", 1, "保持レジスタ全取得", true, "", data));
+            Assert.True(BoardFixture.WaitFor(() => !Ui.Run(() => Ui.Field<bool>(m_Form, "m_ReadData"))));
+            Assert.Equal("1.0", Ui.Text(m_Form, "txtLogInterval"));
+            Assert.Equal("", Ui.Text(m_Form, "cmbOverImpact"));
+        }
     }
 
     /// <summary>The input checks and the read conversion of the IoT parameter screen (frmParameter2).</summary>
@@ -122,6 +134,24 @@ namespace PT.Tests
             Set("cmbAutoRTime", "300");
             Set("txtLogInterval", "OFF");
             Assert.Equal("ログ取得間隔に不正な値が入力されています。", Check("IsInputCheckOkCommon", out ok));
+        }
+
+        [Fact]
+        public void TorqueCombos_TakeOffInAnyCaseAndLeaveABlankBoxBlank()
+        {
+            Set("txtRatedT", "20.0");
+            Set("cmbMaxA1T", "80");
+            // typed as a user types it (setting Text would pick the "OFF" item)
+            Ui.Run(() => Ui.Field<Control>(Ui.Field<ComboBox>(m_Form, "cmbMaxB1T"), "textbox_ctrl").Text = "off");
+            Ui.Run(() => Ui.Call(m_Form, "cmbTorque_Leave", Ui.Field<ComboBox>(m_Form, "cmbMaxA1T"), EventArgs.Empty));
+            Assert.Equal("16.0", Ui.Text(m_Form, "txtMaxA1R"));
+            Assert.Equal("OFF", Ui.Text(m_Form, "txtMaxB1R"));
+            Assert.Equal("", Ui.Text(m_Form, "txtMinA1R"));
+
+            bool ok;
+            Assert.True(Ui.Run(() => Ui.Field<CheckBox>(m_Form, "chkAllParm1").Checked));
+            Assert.Null(Check("IsInputCheckOk", out ok));
+            Assert.True(ok);
         }
 
         [Fact]

@@ -25,6 +25,9 @@ namespace PT.Tests
             Assert.Equal(Bytes("02 02 00 00 00 01 B9 F9"), new clsReadInputStatus(Req(2, 0x0000, 1), null).GetRequest());
             Assert.Equal(Bytes("01 06 01 00 03 E8 88 88"), new clsWriteHoldingRegister(Req(1, 0x0100, 1000), null).GetRequest());
             Assert.Equal(Bytes("01 11 C0 2C"), new clsReportSlaveID(Req(1, 0, 0), null).GetRequest());
+            // write multiple coils: the quantity counts coils, eight a byte
+            var coils = new clsRequestCommon { slaveNo = 1, functionCode = 0x0F, lstByData = new List<byte> { 0x05 } };
+            Assert.Equal(Bytes("01 0F 00 00 00 08 01 05 3E 96"), new clsReadWriteCommon(coils, null).GetRequest());
         }
 
         [Fact]

@@ -120,7 +120,7 @@ namespace PT.Tests
             return text;
         }
 
-        /// <summary>Waits for a folder or save-file dialog and answers OK with the path.</summary>
+        /// <summary>Waits for a folder or save-file dialog and answers OK with the path (a folder dialog: Cancel for null).</summary>
         public static void AnswerDialog(string path)
         {
             Assert(BoardFixture.WaitFor(() => Run(() =>
@@ -131,7 +131,7 @@ namespace PT.Tests
                 if (dialog is FolderBrowserDialog)
                 {
                     SetField(dialog, "selectedPath", path);
-                    form.DialogResult = DialogResult.OK;
+                    form.DialogResult = path == null ? DialogResult.Cancel : DialogResult.OK;
                 }
                 else
                 {

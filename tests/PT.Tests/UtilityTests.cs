@@ -57,6 +57,14 @@ namespace PT.Tests
                 var rows = clsCSVAccess.Read(file);
                 Assert.Equal(new[] { "名称", "電圧", "1.5" }, rows[0]);
                 Assert.Equal(new[] { "x", "y" }, rows[1]);
+
+                // leading empty values keep their columns
+                clsCSVAccess.Write(file, "", "", "z");
+                Assert.Equal(new[] { "", "", "z" }, clsCSVAccess.Read(file)[2]);
+
+                // a plain file name and a file at the root have no folder to create
+                clsDirectory.CreateFromFileName("a.csv");
+                clsDirectory.CreateFromFileName(Path.GetPathRoot(file) + "a.csv");
             }
             finally
             {

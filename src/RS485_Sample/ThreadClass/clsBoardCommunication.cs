@@ -143,8 +143,8 @@ namespace RS485_Sample.ThreadClass
 
                 Reply res = Exchange(cb => new clsReportSlaveID(NewRequest(0), cb));
                 if (res.ErrMsg != "") { ConnectFailed(); return; }
-                // バイト数、スレーブID、ラン状態の後ろがバージョン
-                VersionNo = Encoding.ASCII.GetString(res.Data.Skip(3).ToArray()).Trim('\0');
+                // スレーブID、ラン状態の後ろがバージョン
+                VersionNo = Encoding.ASCII.GetString(res.Data.Skip(2).ToArray()).Trim('\0');
                 Raise(EVENT_TYPE.READ_COMPLETE_VERSION);
 
                 List<string> lstData;

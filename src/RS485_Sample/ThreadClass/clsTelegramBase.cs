@@ -130,8 +130,9 @@ namespace RS485_Sample.ThreadClass
                     int cnt = 4;
                     if (isWrite)
                     {
-                        // The quantity is the byte count / 2. An odd payload length rounds down.
-                        byte[] wklength = BitConverter.GetBytes((UInt16)(buf.Length / 2));
+                        // The quantity is the byte count / 2 (registers), or the byte count * 8
+                        // for 0x0F (coils). An odd payload length rounds down.
+                        byte[] wklength = BitConverter.GetBytes((UInt16)(baseReq.functionCode == 0x0F ? buf.Length * 8 : buf.Length / 2));
                         crcSrcData[4] = wklength[1];
                         crcSrcData[5] = wklength[0];
                         // The byte count is truncated to a byte, so it is only correct up to 255
@@ -153,7 +154,7 @@ namespace RS485_Sample.ThreadClass
                     sendBuf[3] = wkadress[0];
                     if (isWrite)
                     {
-                        byte[] wklength = BitConverter.GetBytes((UInt16)(buf.Length / 2));
+                        byte[] wklength = BitConverter.GetBytes((UInt16)(baseReq.functionCode == 0x0F ? buf.Length * 8 : buf.Length / 2));
                         sendBuf[4] = wklength[1];
                         sendBuf[5] = wklength[0];
                         sendBuf[6] = (byte)buf.Length;
@@ -212,9 +213,9 @@ namespace RS485_Sample.ThreadClass
                     //機能コード、指定アドレスの値取得
                     strLogData = strLogData + " 正常受信 受信データ=" + strRecvData;
                     List<byte> lsDataInfo = new List<byte>();
-                    // Skips the header, which is 2 bytes for the short frame and 3 bytes (slave,
-                    // code, byte count) otherwise, and drops the CRC.
-                    for (int i = (SEND_TELEGRAM_LENGTH == 2 ? 2 : 3); i < (resData.Count - 2); i++)
+                    // Skips the header, 3 bytes (slave, code, byte count; the short-frame reply
+                    // to 0x11 has a byte count too), and drops the CRC.
+                    for (int i = 3; i < (resData.Count - 2); i++)
                     {
                         lsDataInfo.Add(resData[i]);
                     }
