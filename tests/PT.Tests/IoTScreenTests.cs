@@ -43,13 +43,7 @@ namespace PT.Tests
             Ui.Click(m_Form, "btnConnect");
             Assert.Equal("接続", Ui.Text(m_Form, "btnConnect"));
 
-            // a COM port that does not open fails while the button is still disabled
-            frmStart.ComPort = "/nonexistent/com";
-            Ui.Click(m_Form, "btnConnect");
-            Assert.True(BoardFixture.WaitFor(() => Ui.Text(m_Form, "lblConStatus") == "接続NG"));
-            Assert.Equal("接続", Ui.Text(m_Form, "btnConnect"));
-            Assert.Null(Com);
-            frmStart.ComPort = m_Board.ComPort;
+            ConnectToAPortThatDoesNotOpen();
 
             var other = new clsBoardCommunication(m_Board.ComPort, 1);
             string err;
@@ -113,10 +107,7 @@ namespace PT.Tests
                 Assert.Null(Ui.Answer(DialogResult.OK, 1000));
                 poll("0");
 
-                // a failed status poll keeps the polling going
-                Ui.Run(() => Ui.Field<Timer>(m_Form, "tmErrCheck").Stop());
-                Ui.Run(() => Ui.Call(m_Form, "OnErrCheckEvent", 1, "IV入力レジスタ全取得2", false, "タイムアウト", null));
-                Assert.True(BoardFixture.WaitFor(() => Ui.Run(() => Ui.Field<Timer>(m_Form, "tmErrCheck").Enabled)));
+                StatusPollFails("IV入力レジスタ全取得2");
 
                 Trip();
                 Handler("tmErrCheck_Tick");
@@ -176,9 +167,7 @@ namespace PT.Tests
                 Assert.True(BoardFixture.WaitFor(() => clsSettingFile.SamplingOutputDir == dir));
                 Ui.Click(m_Form, "btnStart");
                 Assert.True(BoardFixture.WaitFor(() => Directory.GetFiles(dir).Length == 1 && File.ReadAllLines(Directory.GetFiles(dir)[0]).Length > 3));
-                Ui.Post(() => Control<TabControl>("tabMode").SelectedIndex = 1);
-                Assert.Equal("測定中です。測定を終了してログ表示に切り替えますか？", Ui.Answer(DialogResult.Cancel));
-                Assert.True(BoardFixture.WaitFor(() => Ui.Run(() => Ui.Field<Timer>(m_Form, "tmUpdate").Enabled && Control<TabControl>("tabMode").SelectedIndex == 0)));
+                LeavingTheRealTimeTabIsRefused();
                 Ui.Run(() => Ui.SetField(m_Form, "m_nSaveLimit", 0));
                 Assert.True(BoardFixture.WaitFor(() => Directory.GetFiles(dir).Length >= 2));
                 Ui.Click(m_Form, "btnStop");

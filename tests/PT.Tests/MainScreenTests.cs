@@ -71,12 +71,7 @@ namespace PT.Tests
             Assert.True(BoardFixture.WaitFor(() => Ui.Text(m_Form, "lblConStatus") == "接続NG", 8000));
             Assert.Equal("接続", Ui.Text(m_Form, "btnConnect"));
 
-            // a COM port that does not open fails while the button is still disabled
-            frmStart.ComPort = "/nonexistent/com";
-            Ui.Click(m_Form, "btnConnect");
-            Assert.True(BoardFixture.WaitFor(() => Ui.Run(() => Control<Label>("lblConStatus").Visible)));
-            Assert.Equal("接続", Ui.Text(m_Form, "btnConnect"));
-            Assert.Null(Com);
+            ConnectToAPortThatDoesNotOpen();
         }
 
         [Fact]
@@ -127,10 +122,7 @@ namespace PT.Tests
                 Ui.Run(() => Control<TextBox>("txtDbgErrCode").Text = "0");
                 Handler("btnErrDbg_Click");
 
-                // a failed status poll keeps the polling going
-                Ui.Run(() => Ui.Field<Timer>(m_Form, "tmErrCheck").Stop());
-                Ui.Run(() => Ui.Call(m_Form, "OnErrCheckEvent", 1, "入力レジスタ全取得2", false, "タイムアウト", null));
-                Assert.True(BoardFixture.WaitFor(() => Ui.Run(() => Ui.Field<Timer>(m_Form, "tmErrCheck").Enabled)));
+                StatusPollFails("入力レジスタ全取得2");
 
                 // a measurement is running when the board trips on a low 上限A
                 clsSettingFile.SamplingOutputDir = Path.Combine(dir, "sampling");
@@ -207,10 +199,7 @@ namespace PT.Tests
                 Assert.True(BoardFixture.WaitFor(() => Directory.GetFiles(dir).Length == 1 && File.ReadAllLines(Directory.GetFiles(dir)[0]).Length > 3));
                 Assert.NotEqual("00:00:00.000", Ui.Text(m_Form, "lblSamplingTime"));
 
-                // leaving the real-time tab refused: the graph goes on updating
-                Ui.Post(() => Control<TabControl>("tabMode").SelectedIndex = 1);
-                Assert.Equal("測定中です。測定を終了してログ表示に切り替えますか？", Ui.Answer(DialogResult.Cancel));
-                Assert.True(BoardFixture.WaitFor(() => Ui.Run(() => Ui.Field<Timer>(m_Form, "tmUpdate").Enabled && Control<TabControl>("tabMode").SelectedIndex == 0)));
+                LeavingTheRealTimeTabIsRefused();
 
                 // past the save limit the next row starts file 0001
                 Ui.Run(() => Ui.SetField(m_Form, "m_nSaveLimit", 0));

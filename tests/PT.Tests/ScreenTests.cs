@@ -89,6 +89,33 @@ namespace PT.Tests
             BoardFixture.Call(cb => Com.MotorStart(cb), out err);
         }
 
+        /// <summary>Connects to a COM port that does not open: it fails while the button is still disabled.</summary>
+        protected void ConnectToAPortThatDoesNotOpen()
+        {
+            frmStart.ComPort = "/nonexistent/com";
+            Ui.Click(m_Form, "btnConnect");
+            Assert.True(BoardFixture.WaitFor(() => Ui.Run(() => Control<Label>("lblConStatus").Visible)));
+            Assert.Equal("接続", Ui.Text(m_Form, "btnConnect"));
+            Assert.Null(Com);
+            frmStart.ComPort = m_Board.ComPort;
+        }
+
+        /// <summary>A status poll that fails keeps the polling going.</summary>
+        protected void StatusPollFails(string register)
+        {
+            Ui.Run(() => Ui.Field<Timer>(m_Form, "tmErrCheck").Stop());
+            Ui.Run(() => Ui.Call(m_Form, "OnErrCheckEvent", 1, register, false, "タイムアウト", null));
+            Assert.True(BoardFixture.WaitFor(() => Ui.Run(() => Ui.Field<Timer>(m_Form, "tmErrCheck").Enabled)));
+        }
+
+        /// <summary>Leaving the real-time tab while measuring, refused: the graph goes on updating.</summary>
+        protected void LeavingTheRealTimeTabIsRefused()
+        {
+            Ui.Post(() => Control<TabControl>("tabMode").SelectedIndex = 1);
+            Assert.Equal("測定中です。測定を終了してログ表示に切り替えますか？", Ui.Answer(DialogResult.Cancel));
+            Assert.True(BoardFixture.WaitFor(() => Ui.Run(() => Ui.Field<Timer>(m_Form, "tmUpdate").Enabled && Control<TabControl>("tabMode").SelectedIndex == 0)));
+        }
+
         protected bool LoginMode(string text)
         {
             return Ui.Run(() => Control<Label>("lblLoginMode").Visible && Control<Label>("lblLoginMode").Text == text);
