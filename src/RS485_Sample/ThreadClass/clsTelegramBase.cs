@@ -333,8 +333,8 @@ namespace RS485_Sample.ThreadClass
                     }
                     else
                     {
-                        // Exception codes other than 1 to 4 leave errorMsg empty, and errorCode
-                        // remains 0.
+                        // Exception codes other than 1 to 4 get a message with the code; errorCode
+                        // remains 0, as for 1 to 4.
                         switch ((int)resData[2])
                         {
                             case 2:
@@ -350,6 +350,7 @@ namespace RS485_Sample.ThreadClass
                                 baseRes.errorMsg = "ログインエラー";
                                 break;
                             default:
+                                baseRes.errorMsg = "例外コード異常:" + resData[2].ToString();
                                 break;
                         }
                     }
