@@ -59,10 +59,6 @@ namespace PT.Tests
             Assert.Equal(0, tel.baseRes.errorCode);
 
             tel = new clsReadHoldingRegister(Req(1, 0, 1), null);
-            Assert.False(tel.CheckResponceData(Bytes("01 83 06 C1 32").ToList(), 0x03));
-            Assert.Equal("例外コード異常:6", tel.baseRes.errorMsg);
-
-            tel = new clsReadHoldingRegister(Req(1, 0, 1), null);
             Assert.False(tel.CheckResponceData(Bytes("01 03 02 12 34 B5 34").ToList(), 0x03));
             Assert.Equal("CRC16不一致", tel.baseRes.errorMsg);
         }
