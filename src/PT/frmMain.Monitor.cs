@@ -248,7 +248,7 @@ namespace PT
                 return;
             }
 
-            if (tabMode.SelectedIndex == 1)
+            if (tabMode.SelectedIndex == (int)Utility.ORIGINAL_DEFINES.MODE_TYPE.LOG)
             {
                 UpdateGraph();
             }
@@ -375,7 +375,7 @@ namespace PT
                                 dblData = chartAnalog.ChartAreas[0].AxisY.Maximum;
                             }
 
-                            if (tabMode.SelectedIndex == 0)
+                            if (tabMode.SelectedIndex == (int)Utility.ORIGINAL_DEFINES.MODE_TYPE.GRAPH)
                             {
                                 double dblTime = (readarry[i].Date - readarry[0].Date).TotalMilliseconds / 1000;
 
@@ -859,7 +859,7 @@ namespace PT
 
         private void tabMode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (tabMode.SelectedIndex == 0)
+            if (tabMode.SelectedIndex == (int)Utility.ORIGINAL_DEFINES.MODE_TYPE.GRAPH)
             {
                 //グラフ選択解除
                 ClearGraphSelect();
@@ -913,7 +913,7 @@ namespace PT
 
         private void tabMode_Deselecting(object sender, TabControlCancelEventArgs e)
         {
-            if (e.TabPageIndex == 0)
+            if (e.TabPageIndex == (int)Utility.ORIGINAL_DEFINES.MODE_TYPE.GRAPH)
             {
                 // Real-time updating stops as soon as leaving tab 0 is requested, before the user
                 // answers the prompt, and starts again if the user cancels.
@@ -1005,7 +1005,7 @@ namespace PT
                 return;
             }
 
-            if (tabMode.SelectedIndex != 1)
+            if (tabMode.SelectedIndex != (int)Utility.ORIGINAL_DEFINES.MODE_TYPE.LOG)
             {
                 //以前グラフ
                 return;
@@ -1078,7 +1078,7 @@ namespace PT
                {
                    // The result is dropped if the user has left the log tab since the request was
                    // made.
-                   if (tabMode.SelectedIndex != 1)
+                   if (tabMode.SelectedIndex != (int)Utility.ORIGINAL_DEFINES.MODE_TYPE.LOG)
                    {
                        //以前グラフ
                        return;

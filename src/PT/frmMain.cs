@@ -509,7 +509,7 @@ namespace PT
             if (Select == true)
             {
                 // Tab index 1 is the log tab.
-                if (this.tabMode.SelectedIndex == 1)
+                if (this.tabMode.SelectedIndex == (int)Utility.ORIGINAL_DEFINES.MODE_TYPE.LOG)
                 {
                     // Index 0 or no selection in cbLog counts as no log file. The early return
                     // leaves the button state unchanged and skips SamplingControl.
@@ -626,8 +626,8 @@ namespace PT
                 // everything is stopped or reset.
                 if (this.listCmbSeries.Where(n => n.Enabled == true).Count() > 0)
                 {
-                    // The tab index is compared with MODE.REALTIME, so the tab order must match
-                    // the MODE values.
+                    // The tab index is compared with MODE_TYPE.GRAPH, so the tab order must match
+                    // the MODE_TYPE values.
                     if (this.tabMode.SelectedIndex == (int)Utility.ORIGINAL_DEFINES.MODE_TYPE.GRAPH)
                     {
                         //サンプリングを開始 #18521 すでにrs485が切断しているのにグラフに波形表示しない

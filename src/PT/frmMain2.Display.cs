@@ -627,7 +627,7 @@ namespace PT
             }
             // On tab 1 the whole chart is rebuilt from listchInfo, replacing the points that were
             // rescaled above.
-            if (this.tabMode.SelectedIndex == 1)
+            if (this.tabMode.SelectedIndex == (int)Utility.ORIGINAL_DEFINES.MODE_TYPE.LOG)
             {
                 UpdateGraph();
             }
@@ -731,7 +731,7 @@ namespace PT
                             {
                                 dValue = chartAnalog.ChartAreas[0].AxisY.Maximum;
                             }
-                            if (this.tabMode.SelectedIndex == 0)
+                            if (this.tabMode.SelectedIndex == (int)Utility.ORIGINAL_DEFINES.MODE_TYPE.GRAPH)
                             {
                                 double dTotalTime = ((TimeSpan)(dataAry[j].Date - dataAry[0].Date)).TotalMilliseconds / 1000;
                                 if (dTotalTime < 0.0)

@@ -346,7 +346,7 @@ namespace PT
         {
             // Only leaving tab 0 (real-time) needs handling. Sampling stops unless the user
             // cancels while CSV output is running.
-            if (e.TabPageIndex == 0)
+            if (e.TabPageIndex == (int)ORIGINAL_DEFINES.MODE_TYPE.GRAPH)
             {
                 //計測停止
                 tmUpdate.Stop();
@@ -408,7 +408,7 @@ namespace PT
         /// </summary>
         private void tabMode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.tabMode.SelectedIndex == 0)
+            if (this.tabMode.SelectedIndex == (int)ORIGINAL_DEFINES.MODE_TYPE.GRAPH)
             {
                 this.ClearGraphSelect();
                 this.InitGraphRealTime();
@@ -517,7 +517,7 @@ namespace PT
             }
 
             // Nothing is done unless the log tab (index 1) is showing.
-            if (this.tabMode.SelectedIndex != 1) return;
+            if (this.tabMode.SelectedIndex != (int)ORIGINAL_DEFINES.MODE_TYPE.LOG) return;
 
             if (bErrDetect)
             {
@@ -578,7 +578,7 @@ namespace PT
                     try
                     {
                         // Replies that arrive after the user has left the log tab are ignored.
-                        if (this.tabMode.SelectedIndex != 1) return;
+                        if (this.tabMode.SelectedIndex != (int)ORIGINAL_DEFINES.MODE_TYPE.LOG) return;
                         if (DataName == "トリップ要因1" ||
                             DataName == "トリップ要因2" ||
                             DataName == "トリップ要因3")

@@ -268,7 +268,7 @@ namespace PT
 
             if (Select == true)
             {
-                if (this.tabMode.SelectedIndex == 1)
+                if (this.tabMode.SelectedIndex == (int)ORIGINAL_DEFINES.MODE_TYPE.LOG)
                 {
                     if (cbLog.SelectedIndex <= 0)
                     {
