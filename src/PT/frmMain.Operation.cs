@@ -402,7 +402,7 @@ namespace PT
             }
 
             //グラフ更新間隔はサンプリング周期にする
-            tmUpdate.Interval = (int)CalcSamplingRate() - (int)20;
+            tmUpdate.Interval = (int)CalcSamplingRate() - 20;
             tmUpdate.Start();
 
             //gif出力Start

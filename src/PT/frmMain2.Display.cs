@@ -597,7 +597,7 @@ namespace PT
                         // Undo the old scale, then apply the new one. With Interval 10, an old
                         // scale of 100 and a new scale of 50, a plotted 20 is first turned back
                         // into 200 and then becomes 40.
-                        dVal[j] = dVal[j] / (double)chartAnalog.ChartAreas[0].AxisY.Interval * double.Parse(m_ListInterval[nIndex]);
+                        dVal[j] = dVal[j] / chartAnalog.ChartAreas[0].AxisY.Interval * double.Parse(m_ListInterval[nIndex]);
                         dVal[j] = dVal[j] / double.Parse(listCmbSeries[nIndex].Text) * chartAnalog.ChartAreas[0].AxisY.Interval;
 
                         if (chk.Checked)

@@ -440,7 +440,7 @@ namespace PT
             }
 
             //グラフ更新間隔はサンプリング周期にする
-            tmUpdate.Interval = (int)CalcSamplingRate() - (int)20;
+            tmUpdate.Interval = (int)CalcSamplingRate() - 20;
 //20190804 ガイダンス表示中未更新問題対策　サンプリング周期-20
 			tmUpdate.Start();
 

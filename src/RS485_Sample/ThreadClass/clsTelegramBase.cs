@@ -270,7 +270,7 @@ namespace RS485_Sample.ThreadClass
                 int i, v, flg;
                 unchecked
                 {
-                    v = (int)0xFFFF;
+                    v = 0xFFFF;
                     for (int cnt = 0; cnt < srcData.Length; cnt++)
                     {
                         v = v ^ srcData[cnt];
@@ -280,7 +280,7 @@ namespace RS485_Sample.ThreadClass
                             v = v >> 1;
                             if (flg == 1)
                             {
-                                v = ((int)0xA001 ^ v);
+                                v = 0xA001 ^ v;
                             }
                         }
                     }
@@ -312,7 +312,7 @@ namespace RS485_Sample.ThreadClass
             {
                 //受信結果(データ到着)
                 //スレーブNoのチェック
-                if (baseReq.slaveNo != (int)resData[0])
+                if (baseReq.slaveNo != resData[0])
                 {
                     //スレーブNo異常
                     baseRes.errorMsg = "スレーブNo異常:" + resData[0].ToString();
@@ -321,10 +321,10 @@ namespace RS485_Sample.ThreadClass
                 }
 
                 //機能コードのチェック
-                if ((baseReq.functionCode != (int)resData[1]) && (result == true))
+                if ((baseReq.functionCode != resData[1]) && (result == true))
                 {
                     //機能コード異常(バイトの最上位ビットをオンになることでエラーを示す)
-                    int wk = (int)resData[1] - 0x80;
+                    int wk = resData[1] - 0x80;
                     result = false;
                     if (wk != funcCode)
                     {
@@ -335,7 +335,7 @@ namespace RS485_Sample.ThreadClass
                     {
                         // Exception codes other than 1 to 4 get a message with the code; errorCode
                         // remains 0, as for 1 to 4.
-                        switch ((int)resData[2])
+                        switch (resData[2])
                         {
                             case 2:
                                 baseRes.errorMsg = "開始アドレスエラー";
